@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+public partial class GameArena : MonoBehaviour
+{
+	public virtual  void  afficheBandeauMessage( object alphaScore  )  
+	{
+		int i = checked(UnityEngine.Screen.height / 2 - 100);
+		int j = -348;
+		if(UnityEngine.Screen.height < 1000)
+		{
+			i = checked(i - 100);
+		}
+		else if(UnityEngine.Screen.height < 1080)
+		{
+			i = checked(i - 60);
+		}
+		int index = 0;
+		while(true)
+		{
+			if(index < Extensions.get_length(ecranScrollSpecialTab))
+			{
+				if(ecranScrollSpecialTab[index] != string.Empty)
+				{
+					UnityEngine.GUI.color = new UnityEngine.Color(1f, 1f, 1f, 1f);
+					if(ecranScrollSpecialTabStatus[index] != 2)
+					{
+						ecranScrollSpecialPositionX = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(typeof(UnityBuiltins), "parseInt", new object[] { Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", ((System.Object)(-255f)), alphaScore) }, typeof(UnityEngine.MonoBehaviour)));
+						if(ecranScrollSpecialPositionX == 0)
+						{
+							ecranScrollSpecialTabStatus[index] = 2;
+						}
+					}
+					else
+					{
+						ecranScrollSpecialPositionX = 0;
+					}
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + 180 + j + checked(index * 60)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
+					if(Extensions.get_length(ecranScrollSpecialTab[index]) >= 42)
+					{
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + j + 180 + index * 60 + checked(ecranScrollSpecialBackground.height - 20)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
+					}
+					if(Extensions.get_length(ecranScrollSpecialTab[index]) >= 84)
+					{
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + j + 180 + index * 60 + checked(ecranScrollSpecialBackground.height - 20) + checked(ecranScrollSpecialBackground.height - 20)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
+					}
+					UnityEngine.GUI.color = new UnityEngine.Color((float)0, (float)0, (float)0, 1f);
+					UnityEngine.GUI.Label(new UnityEngine.Rect((float)checked(ecranScrollSpecialPositionX + 20), (float)checked(UnityEngine.Screen.height / 2 + j + 186 + index * 60), (float)checked(ecranScrollSpecialBackground.width - 30), (float)checked(ecranScrollSpecialBackground.height + 40)), Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, ecranScrollSpecialTab[index]), styleTextePetit);
+				}
+				index++;
+				continue;
+			}
+			return;
+		}
+	}
+}
