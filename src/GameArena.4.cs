@@ -888,11 +888,11 @@ public partial class GameArena : MonoBehaviour
     }
 
     [Boo.Lang.DuckTyped]
-    public virtual object displayValeurNulle(object valeurParam)
+    public virtual string displayValeurNulle(object valeurParam)
     {
         return RuntimeServices.EqualityOperator(valeurParam, 0)
             ? "-"
-            : RuntimeServices.InvokeBinaryOperator(
+            : (string)RuntimeServices.InvokeBinaryOperator(
                 "op_Addition",
                 "",
                 valeurParam

@@ -1,17 +1,6 @@
 using UnityEngine;
 using Boo.Lang.Runtime;
-[System.Serializable()]
-public class GameArena : MonoBehaviour {
-        public int gameFrenchActive;
-        public int player_valeurForte2;
-        public int player_valeurForte;
-        public int player_rang;
-        public int enemy_valeurForte2;
-        public int enemy_valeurForte;
-        public int enemy_rang;
-        public float[] tableauAlphaTimer;
-        public float[] tableauAlpha;
-        public float tableauIncrementAlpha;
+public partial class GameArena : MonoBehaviour {
 		public virtual string messageValeurMain(object target) {
                 var rang = 0;
                 var valeurForte = 0;

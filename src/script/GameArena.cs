@@ -1,4 +1,3 @@
-[System.Serializable]
 public partial class GameArena : UnityEngine.MonoBehaviour
 {
 	public virtual void enginePlayRituals(System.Object victoryHand, System.Object longueur)

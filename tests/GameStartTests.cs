@@ -1,0 +1,38 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class GameStartTests
+{
+	static void UntilHint(GameStart start)
+	{
+		string[] hints = start.tableauMessages.Concat(start.tableauMessagesFR).ToArray();
+		for (int frame = 0; frame < 2000 && !hints.Any(Player.Shows); frame++) Player.Frame();
+		Assert.Contains(hints, Player.Shows);
+	}
+
+	[Fact]
+	public void LogosThenAHintThenTheMenu()
+	{
+		GameStart start = Play.Begin<GameStart>("GameStart");
+		UntilHint(start);
+		Assert.True(Time.realtimeSinceStartup >= 10);
+		Assert.Equal(1, start.versionChecked);
+		Assert.False(Player.Shows("A new version is available!"));
+		Player.Wait(2);
+		Assert.Equal("levelMenu", Player.Scene);
+		Assert.True(Player.Until("Enter the Arena"));
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void EscapeSkipsTheLogos()
+	{
+		GameStart start = Play.Begin<GameStart>("GameStart");
+		Player.Wait(3);
+		Player.Key("escape");
+		UntilHint(start);
+		Assert.True(Time.realtimeSinceStartup < 1);
+		Assert.Equal(0, Player.Exceptions);
+	}
+}
