@@ -46,7 +46,7 @@ public partial class GameArena : MonoBehaviour
 						GUI.color = new Color(1f, 1f, 1f, (float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", alphaScore, 255f)));
 					}
 				}
-				if (zoneSurvol.Contains(UnityEngine.Input.mousePosition))
+				if (zoneSurvol.Contains(new Vector2(UnityEngine.Input.mousePosition.x, UnityEngine.Screen.height - UnityEngine.Input.mousePosition.y)))
 				{
 					GUI.DrawTexture(new Rect((float)(UnityEngine.Screen.width / 2 + ((Texture)this.ecranScrollInviteMiseCall).width / 2 - 100), (float)(UnityEngine.Screen.height / 2 + 20), (float)240, (float)60), this.fondNoir);
 					if (this.gameFrenchActive > 0)
@@ -103,7 +103,7 @@ public partial class GameArena : MonoBehaviour
 						}
 					}
 				}
-				if (zoneSurvol.Contains(UnityEngine.Input.mousePosition))
+				if (zoneSurvol.Contains(new Vector2(UnityEngine.Input.mousePosition.x, UnityEngine.Screen.height - UnityEngine.Input.mousePosition.y)))
 				{
 					GUI.color = new Color(1f, 1f, 1f, (float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", alphaScore, 255f)));
 					MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "dans la zone : ", indiceChoix));

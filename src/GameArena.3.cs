@@ -206,7 +206,7 @@ else if (menuStep==16) {
 							enemyHandExtended [iii]=deckChoiceEnemy[selectionIndex];
 							deckChoiceEnemy[selectionIndex]=0;
 							remetCarteFocus(deckChoiceEnemy,deckChoiceEnemy.Length,2);
-							iii++;
+							iii++; IAD_focusChoice=0;
 							if (enemyCrystals<20 || enemyLife<10) if (enemyFocus>0 && compteDeck(enemyHand,enemyHand.Length)<enemyHandLimit) { IAD_focusChoice=1; continue; }
 							if (enemyFocusBerserk>0 && enemyFocus>0 && compteDeck(enemyHand,enemyHand.Length)<enemyHandLimit) { IAD_focusChoice=1; }
 						}
@@ -938,7 +938,7 @@ else if (menuStep==16) {
 				}
 			}
 			else {
-				if (openingBidStartingValue==0) afficheEcranChoix(1,tableauAlpha[9]);
+				if (challengeBidStartingValue==0) afficheEcranChoix(1,tableauAlpha[9]);
 				else if (playerCaller>0) afficheEcranChoix(5,tableauAlpha[9]);
 				else afficheEcranChoix(3,tableauAlpha[9]);
 			}
@@ -1387,7 +1387,7 @@ else if (menuStep==16) {
 				float alphaBandeau=0; alphaBandeau=battleStepTimer*160; if (alphaBandeau>255) alphaBandeau=255;
 				afficheBandeauMessage(alphaBandeau);
 			}
-			else { gameStep=1; sound_phaseCrystals.Play(); music_main.Play(); }
+			else { gameStep=1; battleStep=0; sound_phaseCrystals.Play(); music_main.Play(); }
 		}
 		else if (battleStep==0) {
 			afficheEcranBataille(255);
@@ -1503,7 +1503,7 @@ else if (menuStep==16) {
 				float alphaBandeau=0; alphaBandeau=battleStepTimer*160; if (alphaBandeau>255) alphaBandeau=255;
 				afficheBandeauMessage(alphaBandeau);
 			}
-			else { gameStep=1; sound_phaseCrystals.Play(); music_main.Play(); }
+			else { gameStep=1; battleStep=0; sound_phaseCrystals.Play(); music_main.Play(); }
 		}
 		else if (battleStep==0) {
 			afficheEcranBataille(255);

@@ -1,4 +1,5 @@
-// Plain stand-in of the Unity player loop: loads a scene's script, gives it placeholder art and
+// Plain stand-in of the Unity player loop: loads a scene's script, gives it placeholder art (blank
+// 64 x 64 textures, so that the zones the scripts size from their art can be pointed at) and
 // stand-in sounds, runs frames at a fixed simulated step of 1/30 s, feeds keys and clicks as
 // Unity's events and input, and records what each frame shows as text.
 using System;
@@ -52,10 +53,10 @@ namespace UnityEngine
 			{
 				object value = field.GetValue(Script);
 				if (field.FieldType == typeof(Texture2D) && value == null)
-					field.SetValue(Script, new Texture2D(0, 0));
+					field.SetValue(Script, new Texture2D(64, 64));
 				else if (value is Texture2D[] array)
 					for (int i = 0; i < array.Length; i++)
-						array[i] = array[i] ?? new Texture2D(0, 0);
+						array[i] = array[i] ?? new Texture2D(64, 64);
 				else if (field.FieldType == typeof(AudioSource))
 					field.SetValue(Script, new AudioSource());
 			}
@@ -157,7 +158,7 @@ namespace UnityEngine
 
 		public static string Show()
 		{
-			return string.Concat(shown.Select(e => (e.button ? "button " : "label ") + e.rect + " " + e.text + "\n"));
+			return string.Concat(shown.Select(e => (e.button ? "button " : "label ") + e.rect + " " + e.text?.Replace("\n", "\\n") + "\n"));
 		}
 	}
 }
