@@ -153,7 +153,13 @@ namespace UnityEngine
 
 		public static bool Shows(string text)
 		{
-			return shown.Any(e => e.text != null && e.text.Contains(text));
+			return Find(text) != null;
+		}
+
+		// The rect of the first label or button of the last frame that holds the text.
+		public static Rect? Find(string text)
+		{
+			return shown.Where(e => e.text != null && e.text.Contains(text)).Select(e => (Rect?)e.rect).FirstOrDefault();
 		}
 
 		public static string Show()

@@ -14,4 +14,11 @@ static class Play
 		Player.Begin(scene, seed);
 		return (T)(object)Player.Script;
 	}
+
+	// Clicks the middle of the first label or button that holds the text.
+	public static void Click(string text, int button = 0)
+	{
+		Rect rect = Player.Find(text) ?? throw new Xunit.Sdk.XunitException("not shown: " + text);
+		Player.Click(rect.x + rect.width / 2, rect.y + rect.height / 2, button);
+	}
 }
