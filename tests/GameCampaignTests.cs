@@ -1,0 +1,58 @@
+using UnityEngine;
+using Xunit;
+
+public class GameCampaignTests
+{
+	static GameCampaign Map()
+	{
+		GameCampaign campaign = Play.Begin<GameCampaign>("GameCampaign");
+		Player.Wait(3);
+		return campaign;
+	}
+
+	static void Press(string key)
+	{
+		Player.Key(key);
+		Player.Wait(4);
+	}
+
+	[Fact]
+	public void MapIsGeneratedDrawnScrolledAndOverlaid()
+	{
+		GameCampaign campaign = Map();
+		Assert.Equal(new[] { 7, 4 }, new[] { campaign.settingMapNbCols, campaign.settingMapNbLines });
+		Assert.All(campaign.mapHexTexture, texture => Assert.InRange(texture, 0, campaign.imageHex_320.Length - 1));
+		Assert.Contains(111111, campaign.map);
+		Play.Click("Show Hex Number");
+		Assert.True(Player.Shows("   Tex. " + campaign.mapHexTexture[1] + "\n   -" + campaign.map[1] + "-\nHex 1"));
+		Assert.True(Player.Shows("Hex 94"));
+		Press("right");
+		Press("down");
+		Assert.Equal(32, campaign.settingMapStart);
+		Assert.True(Player.Shows("\nHex 32"));
+		Assert.False(Player.Shows("\nHex 31"));
+		Play.Click("Hide Hex Number");
+		Assert.False(Player.Shows("Tex."));
+		Play.Click("Show Grid");
+		Assert.Equal(1, campaign.gameHexGrid);
+		Play.Click("Hide Grid");
+		Assert.Equal(0, campaign.gameHexGrid);
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void ViewStopsAtTheMapsEdges()
+	{
+		GameCampaign campaign = Map();
+		Press("left");
+		Press("up");
+		Assert.Equal(1, campaign.settingMapStart);
+		for (int i = 0; i < 40; i++) Press("right");
+		Assert.Equal(29, campaign.settingMapStart);
+		for (int i = 0; i < 40; i++) Press("down");
+		Assert.Equal(869, campaign.settingMapStart);
+		Player.Key("left");
+		Player.Key("left");
+		Assert.Equal(868, campaign.settingMapStart);
+	}
+}
