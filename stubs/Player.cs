@@ -156,10 +156,11 @@ namespace UnityEngine
 			return Find(text) != null;
 		}
 
-		// The rect of the first label or button of the last frame that holds the text.
+		// The rect of the first label or button of the last frame that is the text, else that holds it.
 		public static Rect? Find(string text)
 		{
-			return shown.Where(e => e.text != null && e.text.Contains(text)).Select(e => (Rect?)e.rect).FirstOrDefault();
+			return shown.Where(e => e.text == text).Concat(shown.Where(e => e.text != null && e.text.Contains(text)))
+				.Select(e => (Rect?)e.rect).FirstOrDefault();
 		}
 
 		public static string Show()
