@@ -121,18 +121,22 @@ namespace UnityEngine
 			Load(scene);
 		}
 
+		// A key pressed in one frame; the next frame shows what it did.
 		public static void Key(string name)
 		{
 			pendingKey = name;
 			Frame();
+			Frame();
 		}
 
-		// A click at GUI coordinates (from the top left), held for three frames as a hand does.
+		// A click at GUI coordinates (from the top left), held for three frames as a hand does;
+		// the next frame shows what it did.
 		public static void Click(float x, float y, int button)
 		{
 			Input.mousePosition = new Vector3(x, Screen.height - y, 0);
 			clickButton = button;
 			for (clickFrames = 3; clickFrames > 0 && !quit;) Frame();
+			Frame();
 		}
 
 		public static void Wait(int frames)

@@ -58,6 +58,7 @@ public class GameArenaTests
 		Play.Click("Draw");
 		Bid(arena, 2);
 		Until(() => arena.gameStep == 4 && arena.battleStep == 2);
+		Player.Frame();
 		return arena;
 	}
 
@@ -167,6 +168,205 @@ public class GameArenaTests
 		Bid(arena, 2);
 		Until(() => arena.gameStep != 31);
 		Assert.Equal(4, arena.gameStep);
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void DiscardSelectsSwitchesCancelsAndDraws()
+	{
+		GameArena arena = ToDiscard(1, 1);
+		Assert.True(Player.Shows("Please choose up to 3 cards to discard."));
+		Assert.True(Player.Shows("Skip Phase"));
+		Card(arena, 0);
+		Assert.Equal(1, arena.playerHandTypeSelection[0]);
+		Assert.True(Player.Shows("Will be replaced\nby a normal card"));
+		Card(arena, 0);
+		Assert.Equal(2, arena.playerHandTypeSelection[0]);
+		Assert.True(Player.Shows("Will be replaced\nby a special card"));
+		Card(arena, 0, 1);
+		Assert.Equal(0, Count(arena.playerHandSelection));
+		Assert.True(Player.Shows("Skip Phase"));
+		int discarded = arena.playerHand[1];
+		int[] kept = arena.playerHand.Where((card, slot) => slot != 1).ToArray();
+		Card(arena, 1);
+		Play.Click("Discard");
+		Until(() => arena.gameStep == 6);
+		Assert.Equal(5, Count(arena.playerHand));
+		Assert.Equal(kept, arena.playerHand.Take(4));
+		Assert.DoesNotContain(discarded, arena.playerHand);
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void ChallengeBidFollowsTheDiscard()
+	{
+		GameArena arena = ToDiscard(1, 1);
+		int opening = arena.openingBidValue;
+		Play.Click("Skip Phase");
+		Until(() => arena.gameStep == 61 && Player.Shows("Challenge bid is now at "));
+		Assert.True(Player.Shows("Opening bid has ended at " + opening + " Crystals."));
+		int challenge = arena.challengeBidValue;
+		Assert.True(Player.Shows("Challenge bid is now at " + challenge + " Crystals."));
+		Bid(arena, 2);
+		Until(() => arena.gameStep != 61);
+		Assert.Equal(7, arena.gameStep);
+		Assert.Equal(challenge, arena.challengeBidValue);
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	// Skip the discard and Call the challenge, up to the Supremacy phase.
+	static void ToSupremacy(GameArena arena)
+	{
+		Play.Click("Skip Phase");
+		Bid(arena, 2);
+		Until(() => arena.gameStep == 7 && arena.battleStep == 2);
+		Player.Frame();
+	}
+
+	[Fact]
+	public void SupremacyColourAndValueArePickedByEachSide()
+	{
+		GameArena arena = ToDiscard(1, 1);
+		arena.playerSupremacyCard = 34;
+		arena.enemySupremacyCard = 34;
+		ToSupremacy(arena);
+		Assert.True(Player.Shows("Please choose your Supremacy Card value for this round."));
+		Play.Click("Skull");
+		Assert.Equal(3, arena.playerSupremacyCardColor);
+		Assert.Equal(7, arena.gameStep);
+		int top = Screen.height - arena.imageDeck_500[34].height - 80 + 20;
+		Player.Click(Screen.width - 920 + 75, top + 300 + 20, 0);
+		Assert.Equal(5, arena.playerSupremacyCardValue);
+		Assert.Equal(16, arena.playerSupremacyCardNewIndex);
+		Assert.Equal(8, arena.gameStep);
+		Assert.InRange(arena.enemySupremacyCardColor, 1, 4);
+		Assert.InRange(arena.enemySupremacyCardValue, 2, 7);
+		Assert.Equal(arena.enemySupremacyCardValue - 1 + (arena.enemySupremacyCardColor - 1) * 6, arena.enemySupremacyCardNewIndex);
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void ShowdownRanksTheHandsAndTheWinnersFinalStrikeHurts()
+	{
+		GameArena arena = ToDiscard(1, 1);
+		ToSupremacy(arena);
+		arena.playerHand = new[] { 1, 7, 13, 19, 53 };
+		arena.enemyHand = new[] { 8, 15, 22, 12, 2 };
+		arena.playerSwords = 5;
+		arena.enemyShields = 2;
+		int crystals = arena.enemyCrystals - arena.openingBidValue - arena.challengeBidValue;
+		Until(() => Player.Shows("Your opponent loses this round!"));
+		Assert.All(arena.enemyHandRevealed, revealed => Assert.Equal(1, revealed));
+		Assert.True(Player.Shows("You have the True Power (Four of a kind, 2)."));
+		Assert.True(Player.Shows("Enemy has a magic missile (Pair, 3)."));
+		Assert.Equal(crystals, arena.enemyCrystals);
+		Until(() => Player.Shows("You strike and hurt your opponent."));
+		Assert.Equal(15, arena.enemyLife);
+		Until(() => arena.gameStep == 1);
+		Assert.Equal(2, arena.battleRound);
+		Assert.Equal(0, Count(arena.playerHand));
+		Assert.Equal(arena.playerDeck.OrderBy(card => card), arena.playerDeckCurrent.OrderBy(card => card));
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void SpellbookTurnsPagesAndCastsTillTheSpellPointsRunOut()
+	{
+		GameArena arena = ToDiscard(1, 1);
+		Player.Key("s");
+		Assert.True(Player.Shows("Use the left and right arrow keys to turn pages."));
+		Assert.True(Player.Shows("Precognition"));
+		Player.Key("right");
+		Assert.True(Player.Shows("Oracle of the Grove"));
+		Player.Key("escape");
+		Assert.Equal(0, arena.gameSpellbookActive);
+		Card(arena, 0);
+		Player.Key("s");
+		Player.Key("space");
+		Assert.Equal(1, arena.gameDiscardFocusActive);
+		Assert.Equal(1, arena.playerManaPoints);
+		Player.Frame();
+		int chosen = arena.deckChoicePlayer[1];
+		Player.Click(20 + 320 + 150, 200, 0);
+		Assert.Equal(chosen, arena.playerHand[0]);
+		Player.Key("s");
+		Player.Key("left");
+		Player.Key("space");
+		Assert.Equal(0, arena.playerManaPoints);
+		Assert.True(Player.Shows("Dramatic visions fill your mind. Your opponent's Ritual cards are now revealed."));
+		Assert.All(arena.enemyHand.Zip(arena.enemyHandRevealed), card => Assert.True(card.First <= 24 || card.Second == 1));
+		Player.Key("s");
+		Assert.Equal(0, arena.gameSpellbookActive);
+		Assert.True(Player.Shows("You are too weak to cast another spell from your Spellbook. You need a higher Spell Level!"));
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void PauseLayoutScreenshotAndQuit()
+	{
+		GameArena arena = Duel(1, 1);
+		Player.Key("p");
+		Assert.True(Player.Shows("Game is paused"));
+		Player.Click(1240, 1200, 0);
+		Player.Wait(300);
+		Assert.Equal(0, arena.playerFocusChoice);
+		Assert.False(Player.Shows("Do you want to Focus?"));
+		Player.Key("p");
+		Assert.True(Player.Shows("Do you want to Focus?"));
+		Player.Key("w");
+		Assert.Equal(1, arena.gameSwitchActive);
+		Player.Key("w");
+		Assert.Equal(0, arena.gameSwitchActive);
+		File.Delete("Screenshot.png");
+		Player.Key("f12");
+		Assert.Contains("Do you want to Focus?", File.ReadAllText("Screenshot.png"));
+		Player.Key("q");
+		Player.Key("q");
+		Assert.True(Player.Quitted);
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Theory]
+	[InlineData("enemyCrystals", 2, "You are victorious!")]
+	[InlineData("playerCrystals", 2, "You are defeated!")]
+	[InlineData("battleRound", 6, "To be continued...")]
+	public void DuelEndsThenTheMenuComesBack(string field, int value, string end)
+	{
+		GameArena arena = Arena(1, 1);
+		typeof(GameArena).GetField(field).SetValue(arena, value);
+		Player.Key("escape");
+		Assert.True(Player.Until(end));
+		Until(() => Player.Scene == "levelMenu");
+		Assert.True(Player.Until("Enter the Arena"));
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void EnemyFocusesOnceWhenItHasNoReasonToGoOn()
+	{
+		GameArena arena = Arena(1, 1);
+		arena.enemyCrystals = 32;
+		Player.Key("escape");
+		Until(() => arena.battleStep == 4);
+		Assert.Equal(14, arena.enemyFocus);
+		Assert.Equal(5, Count(arena.enemyHand));
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void DragonSpiritStartsANewRoundFromItsSetUp()
+	{
+		GameArena arena = Duel(1, 1);
+		Play.Click("Draw");
+		Until(() => arena.gameStep == 31 && arena.openingBidWait == 0);
+		arena.playerLife = 0;
+		arena.playerSupremacyCard = 48;
+		Bid(arena, 1);
+		Until(() => Player.Shows("You draw strength from the Dragon Spirit. You recover!"));
+		Assert.Equal(6, arena.playerLife);
+		Until(() => arena.battleStep == 21);
+		Assert.Equal(2, arena.battleRound);
+		Assert.Equal(0, arena.playerSupremacyCard);
 		Assert.Equal(0, Player.Exceptions);
 	}
 }

@@ -15,11 +15,10 @@ static class Play
 		return (T)(object)Player.Script;
 	}
 
-	// Clicks the middle of the first label or button that holds the text, then shows the next frame.
+	// Clicks the middle of the first label or button that is or holds the text.
 	public static void Click(string text, int button = 0)
 	{
 		Rect rect = Player.Find(text) ?? throw new Xunit.Sdk.XunitException("not shown: " + text);
 		Player.Click(rect.x + rect.width / 2, rect.y + rect.height / 2, button);
-		Player.Frame();
 	}
 }
