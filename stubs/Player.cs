@@ -38,6 +38,8 @@ namespace UnityEngine
 			PlayerPrefs.DeleteAll();
 			Exceptions = 0;
 			quit = false;
+			pendingScene = pendingKey = null;
+			clickFrames = 0;
 			Time.realtimeSinceStartup = 0;
 			Input.mousePosition = new Vector3();
 			shown.Clear();

@@ -145,6 +145,9 @@ public class GameArenaTests
 		Assert.Equal(0, arena.playerCaller);
 		int bid = arena.openingBidValue;
 		Assert.True(Player.Shows("Current opening bid is " + bid + " Crystals."));
+		Player.Click(Screen.width / 2 - arena.ecranScrollInviteMiseCall.width / 2 + 468 + 10,
+			Screen.height / 2 - arena.ecranScrollInviteMiseCall.height / 2 + 155 + 10, 0);
+		Assert.True(Player.Shows("You will loose " + bid + " Crystals"));
 		Bid(arena, 2);
 		Until(() => arena.gameStep != 31);
 		Assert.Equal(4, arena.gameStep);
