@@ -51,60 +51,23 @@ namespace Boo.Lang.Runtime
 				case "op_Equality": return a == b;
 				case "op_Inequality": return a != b;
 			}
-			if (!IsFloating(lhs) && !IsFloating(rhs))
+			double result;
+			switch (operatorName)
 			{
-				int x = Convert.ToInt32(lhs), y = Convert.ToInt32(rhs);
-				switch (operatorName)
-				{
-					case "op_Addition": return x + y;
-					case "op_Subtraction": return x - y;
-					case "op_Multiply": return x * y;
-					case "op_Division": return x / y;
-					case "op_Modulus": return x % y;
-				}
+				case "op_Addition": result = a + b; break;
+				case "op_Subtraction": result = a - b; break;
+				case "op_Multiply": result = a * b; break;
+				case "op_Division": result = a / b; break;
+				case "op_Modulus": result = a % b; break;
+				default: throw new InvalidOperationException("unknown operator " + operatorName);
 			}
-			else if (lhs is double || rhs is double)
-			{
-				switch (operatorName)
-				{
-					case "op_Addition": return a + b;
-					case "op_Subtraction": return a - b;
-					case "op_Multiply": return a * b;
-					case "op_Division": return a / b;
-					case "op_Modulus": return a % b;
-				}
-			}
-			else
-			{
-				float x = (float)a, y = (float)b;
-				switch (operatorName)
-				{
-					case "op_Addition": return x + y;
-					case "op_Subtraction": return x - y;
-					case "op_Multiply": return x * y;
-					case "op_Division": return x / y;
-					case "op_Modulus": return x % y;
-				}
-			}
-			throw new InvalidOperationException("unknown operator " + operatorName);
+			// int with int gives int (truncated, as integer division does), double gives double, else float.
+			if (!IsFloating(lhs) && !IsFloating(rhs)) return checked((int)result);
+			if (lhs is double || rhs is double) return result;
+			return (float)result;
 		}
 
 		public static string op_Addition(object lhs, object rhs)
-		{
-			return string.Concat(lhs, rhs);
-		}
-
-		public static string op_Addition(string lhs, object rhs)
-		{
-			return string.Concat(lhs, rhs);
-		}
-
-		public static string op_Addition(object lhs, string rhs)
-		{
-			return string.Concat(lhs, rhs);
-		}
-
-		public static string op_Addition(string lhs, string rhs)
 		{
 			return string.Concat(lhs, rhs);
 		}
