@@ -17,6 +17,7 @@ public class GameStartTests
 		GameStart start = Play.Begin<GameStart>("GameStart");
 		UntilHint(start);
 		Assert.True(Time.realtimeSinceStartup >= 10);
+		Assert.Contains(start.tableauMessages, Player.Shows);
 		Assert.Equal(1, start.versionChecked);
 		Assert.False(Player.Shows("A new version is available!"));
 		Player.Wait(2);
@@ -26,13 +27,15 @@ public class GameStartTests
 	}
 
 	[Fact]
-	public void EscapeSkipsTheLogos()
+	public void EscapeSkipsTheLogosAndFGivesFrenchHints()
 	{
 		GameStart start = Play.Begin<GameStart>("GameStart");
 		Player.Wait(3);
+		Player.Key("f");
 		Player.Key("escape");
 		UntilHint(start);
 		Assert.True(Time.realtimeSinceStartup < 1);
+		Assert.Contains(start.tableauMessagesFR, Player.Shows);
 		Assert.Equal(0, Player.Exceptions);
 	}
 }

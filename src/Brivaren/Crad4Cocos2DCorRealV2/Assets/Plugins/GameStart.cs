@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 public class GameStart : MonoBehaviour
 {
 
-	public int gameFrenchActive = 1;
+	public int gameFrenchActive = 0;
 	public int chargementFait;
 	
 	public float tempsReference;
@@ -600,7 +600,7 @@ public class GameStart : MonoBehaviour
    			{
    				checkVersion();
    				
-				messageLoad = tableauMessages[UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Random.value*20-1)];
+				messageLoad = (gameFrenchActive > 0 ? tableauMessagesFR : tableauMessages)[UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Random.value*20-1)];
 				
    				GUI.Label (new Rect (Screen.width/2 - 300, Screen.height - 80, 800, 80), messageLoad, styleTexteMoyen) ;
    				
