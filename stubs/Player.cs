@@ -3,7 +3,6 @@
 // stand-in sounds, runs frames at a fixed simulated step of 1/30 s, feeds keys and clicks as
 // Unity's events and input, and records what each frame shows as text.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -82,11 +81,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void Start(IEnumerator routine)
-		{
-			routine.MoveNext();
-		}
-
 		internal static bool Record(Rect rect, string text, bool button)
 		{
 			recording.Add((rect, text, button));
@@ -102,14 +96,9 @@ namespace UnityEngine
 			if (quit) return;
 			Time.deltaTime = Step;
 			Time.realtimeSinceStartup += Step;
-			Event.current = new Event { type = EventType.Repaint };
 			Input.buttonHeld = clickFrames > 0 ? clickButton : -1;
-			if (pendingKey != null)
-				Event.current = Event.KeyboardEvent(pendingKey);
-			else if (clickFrames == 3)
-				Event.current = new Event { type = EventType.MouseDown };
-			else if (clickFrames == 1)
-				Event.current = new Event { type = EventType.MouseUp };
+			Event.current = pendingKey != null ? Event.KeyboardEvent(pendingKey)
+				: new Event { type = clickFrames == 3 ? EventType.MouseDown : clickFrames == 1 ? EventType.MouseUp : EventType.Repaint };
 			pendingKey = null;
 			recording = new List<(Rect, string, bool)>();
 			buttonTaken = false;

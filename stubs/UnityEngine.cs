@@ -66,7 +66,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine_Auto(IEnumerator routine)
 		{
-			Player.Start(routine);
+			routine.MoveNext();
 			return new Coroutine();
 		}
 	}
@@ -202,11 +202,6 @@ namespace UnityEngine
 			this.y = y;
 			this.z = z;
 		}
-
-		public static implicit operator Vector2(Vector3 v)
-		{
-			return new Vector2(v.x, v.y);
-		}
 	}
 
 	public struct Rect
@@ -224,11 +219,6 @@ namespace UnityEngine
 		public bool Contains(Vector2 point)
 		{
 			return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
-		}
-
-		public bool Contains(Vector3 point)
-		{
-			return Contains((Vector2)point);
 		}
 
 		public override string ToString()

@@ -104,14 +104,8 @@ namespace Boo.Lang.Runtime
 
 		public static object GetProperty(object target, string name)
 		{
-			if (name == "length")
-			{
-				if (target is string s) return s.Length;
-				if (target is Array a) return a.Length;
-			}
-			PropertyInfo property = target.GetType().GetProperty(name);
-			if (property != null) return property.GetValue(target);
-			return target.GetType().GetField(name).GetValue(target);
+			if (name != "length") throw new MissingMemberException(target.GetType().Name, name);
+			return target is string s ? s.Length : ((Array)target).Length;
 		}
 
 		public static int UnboxInt32(object value)
@@ -155,11 +149,6 @@ namespace UnityScript.Lang
 	public static class UnityBuiltins
 	{
 		public static int parseInt(float value)
-		{
-			return (int)value;
-		}
-
-		public static int parseInt(double value)
 		{
 			return (int)value;
 		}
