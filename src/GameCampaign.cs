@@ -276,14 +276,14 @@ mapIndex < nombreJoueurs;
                         continue;
                     }
 
-                    if (((int)(tmpMapIndex % 100)) == 0 && nextHex == tmpMapIndex - 1)
+                    if (((int)(tmpMapIndex % 30)) == 0 && ((int)(nextHex % 30)) == 29)
                     {
                         regionType = ((int)(regionType + 1));
                         this.regionsSize[regionIndex] = ((int)(this.regionsSize[regionIndex] - 1));
                         continue;
                     }
 
-                    if (((int)(nextHex % 100)) == 0 && tmpMapIndex == nextHex - 1)
+                    if (((int)(nextHex % 30)) == 0 && ((int)(tmpMapIndex % 30)) == 29)
                     {
                         regionType = ((int)(regionType + 1));
                         this.regionsSize[regionIndex] = ((int)(this.regionsSize[regionIndex] - 1));
@@ -355,6 +355,7 @@ mapIndex < nombreJoueurs;
                     regionType = ((int)(regionType + 1));
                 }
 
+                regionIndex = ((int)(regionIndex + 1));
                 enterMap = ((int)(0));
                 for (
                        ;
@@ -403,9 +404,9 @@ mapIndex < nombreJoueurs;
                     }
                     if (nextHex > 899 || nextHex <= 0)
                         regionDuration = ((int)(regionDuration - 1));
-                    else if (((int)(tmpMapIndex % 100)) == 0 && nextHex == tmpMapIndex - 1)
+                    else if (((int)(tmpMapIndex % 30)) == 0 && ((int)(nextHex % 30)) == 29)
                         regionDuration = ((int)(regionDuration - 1));
-                    else if (((int)(nextHex % 100)) == 0 && tmpMapIndex == nextHex - 1)
+                    else if (((int)(nextHex % 30)) == 0 && ((int)(tmpMapIndex % 30)) == 29)
                         regionDuration = ((int)(regionDuration - 1));
                     else if (((int)(this.map[nextHex])) != 444444)
                         regionDuration = ((int)(regionDuration - 1));
@@ -498,12 +499,12 @@ mapIndex < nombreJoueurs;
                             continue;
                         }
 
-                        if (((int)(tmpMapIndex % 100)) == 0 && nextHex == tmpMapIndex - 1)
+                        if (((int)(tmpMapIndex % 30)) == 0 && ((int)(nextHex % 30)) == 29)
                         {
                             continue;
                         }
 
-                        if (((int)(nextHex % 100)) == 0 && tmpMapIndex == nextHex - 1)
+                        if (((int)(nextHex % 30)) == 0 && ((int)(tmpMapIndex % 30)) == 29)
                         {
                             continue;
                         }
@@ -591,12 +592,12 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
                         continue;
                     }
 
-                    if (((int)(tmpMapIndex % 100)) == 0 && nextHex == tmpMapIndex - 1)
+                    if (((int)(tmpMapIndex % 30)) == 0 && ((int)(nextHex % 30)) == 29)
                     {
                         continue;
                     }
 
-                    if (((int)(nextHex % 100)) == 0 && tmpMapIndex == nextHex - 1)
+                    if (((int)(nextHex % 30)) == 0 && ((int)(tmpMapIndex % 30)) == 29)
                     {
                         continue;
                     }

@@ -1,11 +1,12 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class GameCampaignTests
 {
-	static GameCampaign Map()
+	static GameCampaign Map(int seed = 1)
 	{
-		GameCampaign campaign = Play.Begin<GameCampaign>("GameCampaign");
+		GameCampaign campaign = Play.Begin<GameCampaign>("GameCampaign", seed);
 		Player.Wait(3);
 		return campaign;
 	}
@@ -38,6 +39,21 @@ public class GameCampaignTests
 		Play.Click("Hide Grid");
 		Assert.Equal(0, campaign.gameHexGrid);
 		Assert.Equal(0, Player.Exceptions);
+	}
+
+	// Each region keeps its own id and size, and no walk crosses from column 0 to column 29: seed 3
+	// walks past a row's end, seed 2 steps there on a diagonal.
+	[Theory]
+	[InlineData(2)]
+	[InlineData(3)]
+	public void RegionsKeepTheirOwnIdsAndStopAtTheMapsEdges(int seed)
+	{
+		GameCampaign campaign = Map(seed);
+		foreach (var region in Enumerable.Range(0, 900).Where(hex => campaign.mapRegionId[hex] > 0).GroupBy(hex => campaign.mapRegionId[hex]))
+		{
+			Assert.InRange(region.Count(), 1, campaign.regionsSize[region.Key]);
+			Assert.False(region.Any(hex => hex % 30 == 0) && region.Any(hex => hex % 30 == 29));
+		}
 	}
 
 	[Fact]
