@@ -669,7 +669,7 @@ public partial class GameArena : MonoBehaviour
         for (
             ;
             RuntimeServices.ToBool(
-                RuntimeServices.InvokeBinaryOperator("op_LessThan", j, longueur)
+                RuntimeServices.InvokeBinaryOperator("op_LessThan", j, newI)
             );
             j = checked(j + 1)
         )

@@ -16,6 +16,9 @@ public class RulesTests
 	[InlineData(new[] { 1, 2, 3, 4, 6 }, 8, 7, 1, 21)]
 	[InlineData(new[] { 1, 2, 3, 4, 5 }, 9, 6, 1, 20)]
 	[InlineData(new[] { 2, 3, 4, 5, 6 }, 10, 7, 1, 25)]
+	// Card 38 is the other Sword 4.
+	[InlineData(new[] { 1, 2, 38, 4, 5 }, 9, 6, 1, 20)]
+	[InlineData(new[] { 2, 38, 4, 5, 6 }, 10, 7, 1, 25)]
 	public void HandRanking(int[] hand, int rang, int valeurForte, int valeurForte2, int total)
 	{
 		GameArena arena = new GameArena();
@@ -26,13 +29,15 @@ public class RulesTests
 		Assert.Equal(total, arena.fonctionRetour_valeurTotale);
 	}
 
-	[Fact]
-	public void HandRankingGivesTheResourcesOfTheCardsThatScore()
+	// Card 37 is the other Shield 2.
+	[Theory]
+	[InlineData(new[] { 1, 8, 15, 22, 0 }, new[] { 0, 0, 0, 5 })]
+	[InlineData(new[] { 37, 8, 9, 10, 12 }, new[] { 0, 21, 0, 0 })]
+	public void HandRankingGivesTheResourcesOfTheCardsThatScore(int[] hand, int[] resources)
 	{
 		GameArena arena = new GameArena();
-		int[] hand = { 1, 8, 15, 22, 0 };
 		arena.valeurMain(hand, hand.Length);
-		Assert.Equal(new[] { 0, 0, 0, 5 }, new[] { arena.fonctionRetour_swords, arena.fonctionRetour_shields, arena.fonctionRetour_skulls, arena.fonctionRetour_hearts });
+		Assert.Equal(resources, new[] { arena.fonctionRetour_swords, arena.fonctionRetour_shields, arena.fonctionRetour_skulls, arena.fonctionRetour_hearts });
 	}
 
 	[Fact]
@@ -94,6 +99,18 @@ public class RulesTests
 		while (arena.compteDeck(arena.playerHand, arena.playerHand.Length) < 5) arena.tirageCarte(1);
 		Assert.Equal(top, arena.playerHand);
 		Assert.Equal(32, arena.compteDeck(arena.playerDeckCurrent, arena.playerDeckCurrent.Length));
+	}
+
+	// A hand of five reorganised before must not lend its cards to a hand with fewer.
+	[Fact]
+	public void ReorganisedHandKeepsOnlyItsOwnCards()
+	{
+		GameArena arena = new GameArena();
+		int[] hand = { 7, 13, 24, 21, 17 };
+		arena.reorganiseDeck(hand, hand.Length);
+		hand = new[] { 0, 0, 0, 21, 17 };
+		arena.reorganiseDeck(hand, hand.Length);
+		Assert.Equal(new[] { 21, 17, 0, 0, 0 }, hand);
 	}
 
 	[Fact]

@@ -267,8 +267,8 @@ public partial class GameArena : MonoBehaviour
                     valeurForte2 = 2;
                 }
 
-            if (swordCount >= 5 && cartePresente(hand, longueur, 2) != 0 && cartePresente(hand, longueur, 3) != 0)
-                if (cartePresente(hand, longueur, 4) != 0 || cartePresente(hand, longueur, 38) != 0)
+            if (swordCount >= 5 && cartePresente(hand, longueur, 2) != 0 && cartePresente(hand, longueur, 4) != 0)
+                if (cartePresente(hand, longueur, 3) != 0 || cartePresente(hand, longueur, 38) != 0)
                     if (cartePresente(hand, longueur, 5) != 0 && cartePresente(hand, longueur, 1) != 0)
                     {
                         rang = 9;
@@ -308,8 +308,8 @@ public partial class GameArena : MonoBehaviour
                 valeurForte2 = 2;
             }
 
-            if (swordCount >= 5 && cartePresente(hand, longueur, 2) != 0 && cartePresente(hand, longueur, 3) != 0)
-                if (cartePresente(hand, longueur, 4) != 0 || cartePresente(hand, longueur, 38) != 0)
+            if (swordCount >= 5 && cartePresente(hand, longueur, 2) != 0 && cartePresente(hand, longueur, 4) != 0)
+                if (cartePresente(hand, longueur, 3) != 0 || cartePresente(hand, longueur, 38) != 0)
                     if (cartePresente(hand, longueur, 5) != 0 && cartePresente(hand, longueur, 6) != 0)
                     {
                         rang = 10;
@@ -344,6 +344,12 @@ public partial class GameArena : MonoBehaviour
             {
                 rang = 8;
                 if (cartePresente(hand, longueur, 25) != 0)
+                {
+                    valeurForte = 2;
+                    fonctionRetour_shields = checked(fonctionRetour_shields + 2);
+                }
+
+                if (cartePresente(hand, longueur, 37) != 0)
                 {
                     valeurForte = 2;
                     fonctionRetour_shields = checked(fonctionRetour_shields + 2);
