@@ -1373,7 +1373,7 @@ else if (menuStep==16) {
 	
 	else if (gameStep==101) {
 		// Bravo, le joueur a gagné
-		music_main.Stop(); music_main2.Stop(); sonVictoire.Play();
+		music_main.Stop(); music_main2.Stop(); if (!sonVictoire.isPlaying) sonVictoire.Play();
 		if (enemySupremacyCard==78 || enemySupremacyCard == 48) {
 			// Si carte d'Ariakas ou Soul of the Dragona, on continue le match
 			battleStep = 4; enemyLife = 6; if (enemySupremacyCard == 78) enemyLife = 8; resetSpecialMessages();
@@ -1489,7 +1489,7 @@ else if (menuStep==16) {
 	
 	else if (gameStep==102) {
 		// Le joueur a perdu
-		music_main.Stop(); music_main2.Stop(); sonDefaite.Play();
+		music_main.Stop(); music_main2.Stop(); if (!sonDefaite.isPlaying) sonDefaite.Play();
 		if (playerSupremacyCard==78 || playerSupremacyCard == 48) {
 			// Si carte d'Ariakas ou Soul of the Dragona, on continue le match
 			battleStep = 4; playerLife = 6; if (playerSupremacyCard == 78) playerLife = 8; resetSpecialMessages();

@@ -396,7 +396,7 @@ public partial class GameArena : MonoBehaviour
                     );
                 }
                 if (playerLife <= 0)
-                    gameStep = 101;
+                    gameStep = 102;
             }
         }
         else if (RuntimeServices.EqualityOperator(key, 28))
@@ -437,7 +437,7 @@ public partial class GameArena : MonoBehaviour
                     );
                 }
                 if (playerLife <= 0)
-                    gameStep = 101;
+                    gameStep = 102;
             }
         }
         else if (RuntimeServices.EqualityOperator(key, 30))
@@ -543,7 +543,7 @@ public partial class GameArena : MonoBehaviour
                 enemySkulls = checked(enemySkulls - 2);
                 playerLife = checked(playerLife - 1);
                 if (playerLife <= 0)
-                    gameStep = 101;
+                    gameStep = 102;
                 ajouteBandeauMessage(
                     "Your skin burns. You lose 1 Strength."
                 );

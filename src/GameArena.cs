@@ -53,7 +53,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour {
 	public System.Int32 ecranScrollSpecialNb;
 	public System.String[] ecranScrollSpecialTab = new System.String[5];
 	public System.Int32[] ecranScrollSpecialTabStatus = new System.Int32[5];
-	public System.Int32 supremacyColorEffect;
+	public System.Single supremacyColorEffect;
 	public System.Int32 supremacyColorEffectMode;
 	public UnityEngine.Texture2D[] imagesSpellbook1 = new UnityEngine.Texture2D[2];
 	public UnityEngine.Texture2D[] imagesSpellbook2 = new UnityEngine.Texture2D[2];

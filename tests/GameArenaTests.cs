@@ -248,6 +248,17 @@ public class GameArenaTests
 		Assert.Equal(0, Player.Exceptions);
 	}
 
+	// The Supremacy glow brightens at 120 frames a second too.
+	[Fact]
+	public void SupremacyGlowBrightensAtAHighFrameRate()
+	{
+		GameArena arena = Duel(1, 1);
+		arena.playerSupremacyCard = 34;
+		Time.deltaTime = 1 / 120f;
+		for (int i = 0; i < 12; i++) arena.afficheEcranBataille(255);
+		Assert.Equal(8, arena.supremacyColorEffect, 0.01f);
+	}
+
 	[Fact]
 	public void ShowdownRanksTheHandsAndTheWinnersFinalStrikeHurts()
 	{
@@ -341,6 +352,19 @@ public class GameArenaTests
 		Assert.True(Player.Until(end));
 		Until(() => Player.Scene == "levelMenu");
 		Assert.True(Player.Until("Enter the Arena"));
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	// Brambles discarded by the enemy in the discard phase, the player at 1 Strength.
+	[Fact]
+	public void EnemySpellThatTakesThePlayersLastStrengthDefeatsHim()
+	{
+		GameArena arena = ToDiscard(1, 1);
+		arena.playerLife = 1;
+		arena.enemySwords = 2;
+		arena.enginePlayCardEnemy(27);
+		Assert.Equal(102, arena.gameStep);
+		Assert.True(Player.Until("You are defeated!"));
 		Assert.Equal(0, Player.Exceptions);
 	}
 

@@ -98,13 +98,13 @@ public partial class GameArena : MonoBehaviour
 		if(playerSupremacyCard > 0 || playerHearts > 5 || playerSkulls > 5) {
         if ( supremacyColorEffectMode > 0 )
             { 
-			supremacyColorEffect= (int)( supremacyColorEffect - Time.deltaTime * 70);
+			supremacyColorEffect= ( supremacyColorEffect - Time.deltaTime * 70);
 			if ( supremacyColorEffect < 80 )
             {supremacyColorEffectMode=0; }
             }
         else
             {
-			supremacyColorEffect= (int)( supremacyColorEffect + Time.deltaTime * 80);
+			supremacyColorEffect= ( supremacyColorEffect + Time.deltaTime * 80);
             if ( supremacyColorEffect > 255 ) 
             {supremacyColorEffectMode=1;} // effet de brillance visible
             }
