@@ -238,14 +238,14 @@ mapIndex < nombreJoueurs;
                         }
                         else if (_switch0 == 2)
                         {
-                            if (((int)(tmpMapIndex % 2)) == 0)
+                            if (((int)(tmpMapIndex % 2)) != 0)
                                 nextHex = ((int)(tmpMapIndex + 1));
                             else
                                 nextHex = ((int)(((int)(tmpMapIndex - 30)) + 1));
                         }
                         else if (_switch0 == 3)
                         {
-                            if (((int)(tmpMapIndex % 2)) == 0)
+                            if (((int)(tmpMapIndex % 2)) != 0)
                                 nextHex = ((int)(((int)(tmpMapIndex + 30)) + 1));
                             else
                                 nextHex = ((int)(tmpMapIndex + 1));
@@ -256,17 +256,17 @@ mapIndex < nombreJoueurs;
                         }
                         else if (_switch0 == 5)
                         {
-                            if (((int)(tmpMapIndex % 2)) == 0)
+                            if (((int)(tmpMapIndex % 2)) != 0)
                                 nextHex = ((int)(((int)(tmpMapIndex + 30)) - 1));
                             else
                                 nextHex = ((int)(tmpMapIndex - 1));
                         }
                         else if (_switch0 == 6)
                         {
-                            if (((int)(tmpMapIndex % 2)) == 0)
+                            if (((int)(tmpMapIndex % 2)) != 0)
                                 nextHex = ((int)(tmpMapIndex - 1));
                             else
-                                nextHex = ((int)(((int)(tmpMapIndex + 30)) - 1));
+                                nextHex = ((int)(((int)(tmpMapIndex - 30)) - 1));
                         }
                     }
                     if (nextHex > 899 || nextHex <= 0)
@@ -371,14 +371,14 @@ mapIndex < nombreJoueurs;
                         }
                         else if (_switch2 == 2)
                         {
-                            if (((int)(tmpMapIndex % 2)) == 0)
+                            if (((int)(tmpMapIndex % 2)) != 0)
                                 nextHex = ((int)(tmpMapIndex + 1));
                             else
                                 nextHex = ((int)(((int)(tmpMapIndex - 30)) + 1));
                         }
                         else if (_switch2 == 3)
                         {
-                            if (((int)(tmpMapIndex % 2)) == 0)
+                            if (((int)(tmpMapIndex % 2)) != 0)
                                 nextHex = ((int)(((int)(tmpMapIndex + 30)) + 1));
                             else
                                 nextHex = ((int)(tmpMapIndex + 1));
@@ -389,17 +389,17 @@ mapIndex < nombreJoueurs;
                         }
                         else if (_switch2 == 5)
                         {
-                            if (((int)(tmpMapIndex % 2)) == 0)
+                            if (((int)(tmpMapIndex % 2)) != 0)
                                 nextHex = ((int)(((int)(tmpMapIndex + 30)) - 1));
                             else
                                 nextHex = ((int)(tmpMapIndex - 1));
                         }
                         else if (_switch2 == 6)
                         {
-                            if (((int)(tmpMapIndex % 2)) == 0)
+                            if (((int)(tmpMapIndex % 2)) != 0)
                                 nextHex = ((int)(tmpMapIndex - 1));
                             else
-                                nextHex = ((int)(((int)(tmpMapIndex + 30)) - 1));
+                                nextHex = ((int)(((int)(tmpMapIndex - 30)) - 1));
                         }
                     }
                     if (nextHex > 899 || nextHex <= 0)
@@ -880,7 +880,7 @@ affcase < ligneLongueur && (caseHG + (affligne * 30) + affcase) < UnityScript.La
                 mapDisplayed = ((int)((int)(caseHG + (affligne * 30) + affcase)));
                 carteX = ((int)(affcase * 239));
                 carteY = ((int)(affligne * 250));
-                if (((int)(affcase % 2)) > 0)
+                if (((int)(mapDisplayed % 2)) > 0)
                     carteY = ((int)(((int)(((int)(carteY + UnityScript.Lang.UnityBuiltins.parseInt(comp / 2))) + 1))));
                 if (taille == 1)
                 {

@@ -27,6 +27,7 @@ public class GameCampaignTests
 		Play.Click("Show Hex Number");
 		Assert.True(Player.Shows("   Tex. " + campaign.mapHexTexture[1] + "\n   -" + campaign.map[1] + "-\nHex 1"));
 		Assert.True(Player.Shows("Hex 94"));
+		Assert.True(Player.Find("\nHex 1").Value.y > Player.Find("\nHex 2").Value.y);
 		Press("right");
 		Press("down");
 		Assert.Equal(32, campaign.settingMapStart);
@@ -41,8 +42,15 @@ public class GameCampaignTests
 		Assert.Equal(0, Player.Exceptions);
 	}
 
-	// Each region keeps its own id and size, and no walk crosses from column 0 to column 29: seed 3
-	// walks past a row's end, seed 2 steps there on a diagonal.
+	static bool Touch(int hex, int other)
+	{
+		int step = other - hex, lower = hex % 2 != 0 ? 1 : -1;
+		return System.Math.Abs(step) == 30 || System.Math.Abs(step) == 1 || step == 30 * lower + 1 || step == 30 * lower - 1;
+	}
+
+	// Each region keeps its own id and size, its hexes touch as the analysis sees them (odd columns
+	// lower), and no walk crosses from column 0 to column 29: seed 3 walks past a row's end, seed 2
+	// steps there on a diagonal.
 	[Theory]
 	[InlineData(2)]
 	[InlineData(3)]
@@ -53,6 +61,7 @@ public class GameCampaignTests
 		{
 			Assert.InRange(region.Count(), 1, campaign.regionsSize[region.Key]);
 			Assert.False(region.Any(hex => hex % 30 == 0) && region.Any(hex => hex % 30 == 29));
+			Assert.All(region, hex => Assert.True(region.Count() == 1 || region.Any(other => Touch(hex, other))));
 		}
 	}
 
