@@ -9,34 +9,34 @@ public partial class GameArena : MonoBehaviour
 		
 		if (Event.current.Equals(Event.KeyboardEvent("q"))) { Application.Quit();}
 
-				int planningCopyIncrement;
-				int planningCopyMargin;
+				int playerCardSpacing;
+				int enemyCardSpacing;
 				int cardSize=3;
 				int cardBGW=300;
 				int cardBGH=imageDeck_300[1].height;
 				
 				if( Screen.width < 1280)
 					{
-					if(gameSwitchActive>0) {planningCopyIncrement=120;} else {planningCopyIncrement=160;} 
-					planningCopyMargin=140; cardSize=2; cardBGW=200; cardBGH=imageDeck_200[1].height;
+					if(gameSwitchActive>0) {playerCardSpacing=120;} else {playerCardSpacing=160;} 
+					enemyCardSpacing=140; cardSize=2; cardBGW=200; cardBGH=imageDeck_200[1].height;
 					}
 				else if( Screen.width < 1440)
 					{
-					cardSize=2; cardBGW=200; cardBGH=imageDeck_200[1].height; if(gameSwitchActive>0) {planningCopyIncrement=220;} else {planningCopyIncrement=180;} planningCopyMargin=180; 
+					cardSize=2; cardBGW=200; cardBGH=imageDeck_200[1].height; if(gameSwitchActive>0) {playerCardSpacing=220;} else {playerCardSpacing=180;} enemyCardSpacing=180; 
 					}
 				else if( Screen.width < 1600 )
 					{ if(gameSwitchActive>0)
-						{cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; planningCopyIncrement=210; planningCopyMargin=210;
-						}	else	{cardSize=2; cardBGW=200; cardBGH=imageDeck_200[1].height; planningCopyIncrement=180; planningCopyMargin=180;	}
+						{cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; playerCardSpacing=210; enemyCardSpacing=210;
+						}	else	{cardSize=2; cardBGW=200; cardBGH=imageDeck_200[1].height; playerCardSpacing=180; enemyCardSpacing=180;	}
 					}
 				else if( Screen.width < 1920 )
 					{ if(gameSwitchActive>0)
-						{cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; planningCopyIncrement=260; planningCopyMargin=240;	}
-						 else {cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; planningCopyIncrement=220; planningCopyMargin=220;}
+						{cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; playerCardSpacing=260; enemyCardSpacing=240;	}
+						 else {cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; playerCardSpacing=220; enemyCardSpacing=220;}
 					}		
 				else	{ if(gameSwitchActive>0) 
-							{cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; planningCopyIncrement=320; planningCopyMargin=220;} 
-							else {cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; planningCopyIncrement=280; planningCopyMargin=220;}
+							{cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; playerCardSpacing=320; enemyCardSpacing=220;} 
+							else {cardSize=3; cardBGW=300; cardBGH=imageDeck_300[1].height; playerCardSpacing=280; enemyCardSpacing=220;}
 					}
 	
 		
@@ -48,49 +48,49 @@ public partial class GameArena : MonoBehaviour
 		if(enemyLeader == 1)GUI.DrawTexture(new Rect(Screen.width-elementInterfaceEnnemi1.width,0, elementInterfaceEnnemi1.width, elementInterfaceEnnemi1.height), elementInterfaceEnnemi1);
 		else if(enemyLeader == 2)GUI.DrawTexture(new Rect(Screen.width-elementInterfaceEnnemi2.width,0, elementInterfaceEnnemi2.width, elementInterfaceEnnemi2.height), elementInterfaceEnnemi2);
 		
-		int tW=260;
-		int tH=Screen.height- elementInterfaceJoueur1.height+130;
+		int hudX=260;
+		int hudY=Screen.height- elementInterfaceJoueur1.height+130;
 		
 		playerDeckSize=compteDeck(playerDeckCurrent, playerDeckCurrent.Length);
 		enemyDeckSize=compteDeck(enemyDeckCurrent, enemyDeckCurrent.Length);
 		
 		// HUD value
 		GUI.color = new Color(0,0,0, (alpha /255));
-		GUI.Label(new Rect(tW+2, tH+30+2, 80,60), displayValeurNulle(playerSwords), styleTexteMoyen);
-		GUI.Label(new Rect(tW+2, tH+110+2, 40,40), displayValeurNulle(playerShields), styleTexteMoyen);
+		GUI.Label(new Rect(hudX+2, hudY+30+2, 80,60), displayValeurNulle(playerSwords), styleTexteMoyen);
+		GUI.Label(new Rect(hudX+2, hudY+110+2, 40,40), displayValeurNulle(playerShields), styleTexteMoyen);
 		
 				if( playerHearts > 5) 
 				{GUI.color = new Color(0,0,0, (supremacyColorEffect/255f));} else {GUI.color = new Color(0,0,0, (alpha /255));}
 					
-				GUI.Label(new Rect(tW+2, tH+179+2, 40,40), displayValeurNulle(playerHearts), styleTexteMoyen);
+				GUI.Label(new Rect(hudX+2, hudY+179+2, 40,40), displayValeurNulle(playerHearts), styleTexteMoyen);
 				
 				if( playerSkulls > 5 ) 
 				{GUI.color = new Color(0,0,0, (supremacyColorEffect/255f));} else {GUI.color = new Color(0,0,0, (alpha /255));}
 				
-				GUI.Label(new Rect(tW+2, tH+242+2, 40,40), displayValeurNulle(playerSkulls), styleTexteMoyen);
+				GUI.Label(new Rect(hudX+2, hudY+242+2, 40,40), displayValeurNulle(playerSkulls), styleTexteMoyen);
 		
-		GUI.Label(new Rect(tW-150+2, tH-130+24+2, 40,40), ""+playerLife, styleTexteMoyen);
-		GUI.Label(new Rect(tW-150+2, tH-130+125+2, 40,40), ""+playerCrystals, styleTexteMoyen);
+		GUI.Label(new Rect(hudX-150+2, hudY-130+24+2, 40,40), ""+playerLife, styleTexteMoyen);
+		GUI.Label(new Rect(hudX-150+2, hudY-130+125+2, 40,40), ""+playerCrystals, styleTexteMoyen);
 		GUI.color = new Color(1,1,1, (alpha /255));
 		
-		GUI.Label(new Rect(tW, tH+30, 80,60), displayValeurNulle(playerSwords), styleTexteMoyen);
-		GUI.Label(new Rect(tW, tH+110, 40,40), displayValeurNulle(playerShields), styleTexteMoyen);
+		GUI.Label(new Rect(hudX, hudY+30, 80,60), displayValeurNulle(playerSwords), styleTexteMoyen);
+		GUI.Label(new Rect(hudX, hudY+110, 40,40), displayValeurNulle(playerShields), styleTexteMoyen);
 		
 				if(playerHearts > 5) 
 				{GUI.color = new Color(1,0.9f,0.8f, (supremacyColorEffect/255f));} else {GUI.color = new Color(1,1,1, (alpha /255));}
 				
-				GUI.Label(new Rect(tW, tH+179, 40,40), displayValeurNulle(playerHearts), styleTexteMoyen);
+				GUI.Label(new Rect(hudX, hudY+179, 40,40), displayValeurNulle(playerHearts), styleTexteMoyen);
 				
 				if(playerSkulls > 5 ) 
 				{GUI.color = new Color(1,0.9f,0.8f, (supremacyColorEffect/255f));} else {GUI.color = new Color(1,1,1, (alpha /255));}
 				
-				GUI.Label(new Rect(tW, tH+242, 40,40), displayValeurNulle(playerSkulls), styleTexteMoyen);
+				GUI.Label(new Rect(hudX, hudY+242, 40,40), displayValeurNulle(playerSkulls), styleTexteMoyen);
 		
 		GUI.color = new Color(0.85f,0.95f,1, (alpha /255));
-		GUI.Label(new Rect(tW-150, tH-130+24, 40,40), ""+playerLife, styleTexteMoyen);
-		GUI.Label(new Rect(tW-150, tH-130+125, 40,40), ""+playerCrystals, styleTexteMoyen);
+		GUI.Label(new Rect(hudX-150, hudY-130+24, 40,40), ""+playerLife, styleTexteMoyen);
+		GUI.Label(new Rect(hudX-150, hudY-130+125, 40,40), ""+playerCrystals, styleTexteMoyen);
 		
-		GUI.Label(new Rect(tW, tH-130+24, 40,40), displayValeurNulle(""+playerDeckSize), styleTexteMoyen);
+		GUI.Label(new Rect(hudX, hudY-130+24, 40,40), displayValeurNulle(""+playerDeckSize), styleTexteMoyen);
 		
 		
 		
@@ -114,36 +114,36 @@ public partial class GameArena : MonoBehaviour
 		if(playerSupremacyCard > 0) // PLAYER SUPREMACY
 			{
 			GUI.color = new Color(1,0.96f,0.92f, (supremacyColorEffect /255f));
-			if (GUI.Button(new Rect(180, tH-35, 150, 40), "Supremacy", styleTexteBoutonMoyen))
+			if (GUI.Button(new Rect(180, hudY-35, 150, 40), "Supremacy", styleTexteBoutonMoyen))
 				{enemyDisplaySupremacy=0; playerDisplaySupremacy=1; PrepareChargementLR(playerSupremacyCard);} GUI.color = new Color(1,1,1, (alpha /255));
 			}
 		
-		tW=Screen.width-elementInterfaceEnnemi1.width+102;
-		tH=-3;
+		hudX=Screen.width-elementInterfaceEnnemi1.width+102;
+		hudY=-3;
 		
 		GUI.color = new Color(0,0,0, (alpha /255));
-		GUI.Label(new Rect(tW+2, tH+30+2, 80,60), displayValeurNulle(enemySwords), styleTexteMoyen);
-		GUI.Label(new Rect(tW+2, tH+110+2, 40,40), displayValeurNulle(enemyShields), styleTexteMoyen);
-		GUI.Label(new Rect(tW+2, tH+179+2, 40,40), displayValeurNulle(enemyHearts), styleTexteMoyen);	
-		GUI.Label(new Rect(tW+2, tH+242+2, 40,40), displayValeurNulle(enemySkulls), styleTexteMoyen);
+		GUI.Label(new Rect(hudX+2, hudY+30+2, 80,60), displayValeurNulle(enemySwords), styleTexteMoyen);
+		GUI.Label(new Rect(hudX+2, hudY+110+2, 40,40), displayValeurNulle(enemyShields), styleTexteMoyen);
+		GUI.Label(new Rect(hudX+2, hudY+179+2, 40,40), displayValeurNulle(enemyHearts), styleTexteMoyen);	
+		GUI.Label(new Rect(hudX+2, hudY+242+2, 40,40), displayValeurNulle(enemySkulls), styleTexteMoyen);
 		
-		GUI.Label(new Rect(tW+108+2, tH+252+2, 40,40), ""+enemyCrystals, styleTexteMoyen);
-		GUI.Label(new Rect(tW+106+2, tH+353+2, 40,40), ""+enemyLife, styleTexteMoyen);
+		GUI.Label(new Rect(hudX+108+2, hudY+252+2, 40,40), ""+enemyCrystals, styleTexteMoyen);
+		GUI.Label(new Rect(hudX+106+2, hudY+353+2, 40,40), ""+enemyLife, styleTexteMoyen);
 		
 		GUI.color = new Color(1,1,1, (alpha /255));
-		GUI.Label(new Rect(tW, tH+30, 80,60), displayValeurNulle(enemySwords), styleTexteMoyen);
-		GUI.Label(new Rect(tW, tH+110, 40,40), displayValeurNulle(enemyShields), styleTexteMoyen);
-		GUI.Label(new Rect(tW, tH+179, 40,40), displayValeurNulle(enemyHearts), styleTexteMoyen);		
-		GUI.Label(new Rect(tW, tH+242, 40,40), displayValeurNulle(enemySkulls), styleTexteMoyen);
+		GUI.Label(new Rect(hudX, hudY+30, 80,60), displayValeurNulle(enemySwords), styleTexteMoyen);
+		GUI.Label(new Rect(hudX, hudY+110, 40,40), displayValeurNulle(enemyShields), styleTexteMoyen);
+		GUI.Label(new Rect(hudX, hudY+179, 40,40), displayValeurNulle(enemyHearts), styleTexteMoyen);		
+		GUI.Label(new Rect(hudX, hudY+242, 40,40), displayValeurNulle(enemySkulls), styleTexteMoyen);
 
 		
 		GUI.color = new Color(1,0.95f,0.85f, (alpha /255));
-		GUI.Label(new Rect(tW+108, tH+252, 40,40), ""+enemyCrystals, styleTexteMoyen);
-		GUI.Label(new Rect(tW+108, tH+353, 40,40), ""+enemyLife, styleTexteMoyen) ;
+		GUI.Label(new Rect(hudX+108, hudY+252, 40,40), ""+enemyCrystals, styleTexteMoyen);
+		GUI.Label(new Rect(hudX+108, hudY+353, 40,40), ""+enemyLife, styleTexteMoyen) ;
 		
-		GUI.Label(new Rect(tW, tH+320, 40,40),  displayValeurNulle(""+enemyDeckSize), styleTexteMoyen);
+		GUI.Label(new Rect(hudX, hudY+320, 40,40),  displayValeurNulle(""+enemyDeckSize), styleTexteMoyen);
 		if(enemySupremacyCard > 0) // ENEMY SUPREMACY
-			{if (GUI.Button(new Rect(tW, tH+393, 150, 40), "Supremacy", styleTexteBoutonMoyen))
+			{if (GUI.Button(new Rect(hudX, hudY+393, 150, 40), "Supremacy", styleTexteBoutonMoyen))
 				{playerDisplaySupremacy=0; enemyDisplaySupremacy=1; PrepareChargementLR(enemySupremacyCard);	}
 			}
 		GUI.color = new Color(1,1,1, (alpha /255));
@@ -163,8 +163,8 @@ public partial class GameArena : MonoBehaviour
 					{
 					if (playerHandSelection[i] > 0) { GUI.color = new Color(1,0.9f,0.8f, (alpha /255));	} else {GUI.color = new Color(1,1,1, (alpha /255));}
 					if(playerHand[i]+30 == playerEliteCard) 
-                    {afficheCarte( cardSize , (playerEliteCard), (Screen.width-20-cardBGW-(i*planningCopyIncrement)), (Screen.height- 20- cardBGH));}
-					else	{afficheCarte( cardSize , (playerHand[i]),(Screen.width-20-cardBGW-(i*planningCopyIncrement)), (Screen.height- 20- cardBGH));}
+                    {afficheCarte( cardSize , (playerEliteCard), (Screen.width-20-cardBGW-(i*playerCardSpacing)), (Screen.height- 20- cardBGH));}
+					else	{afficheCarte( cardSize , (playerHand[i]),(Screen.width-20-cardBGW-(i*playerCardSpacing)), (Screen.height- 20- cardBGH));}
 					
 					if(playerHandSelection[i] > 0 && discardStep < 1)
 						{
@@ -173,40 +173,40 @@ public partial class GameArena : MonoBehaviour
 						if(playerHandTypeSelection[i]==1) 
 							{ 
 							GUI.color = new Color(0,0,0,0.7f);
-							GUI.DrawTexture(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+14, Screen.height-108, cardBGW-14, 46), fondNoir);
+							GUI.DrawTexture(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+14, Screen.height-108, cardBGW-14, 46), fondNoir);
 							if(gameFrenchActive>0)	
-								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+12, Screen.height-110+2, (cardBGW-10),50), "Tirage d'une\ncarte normale", styleTextePetitCentre);}
+								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+12, Screen.height-110+2, (cardBGW-10),50), "Tirage d'une\ncarte normale", styleTextePetitCentre);}
 							else	
-								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+12, Screen.height-110+2, (cardBGW-10),50), "Will be replaced\nby a normal card", styleTextePetitCentre);}
+								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+12, Screen.height-110+2, (cardBGW-10),50), "Will be replaced\nby a normal card", styleTextePetitCentre);}
 								
 							GUI.color = new Color(1,1,1, (alpha /255));
 							if(gameFrenchActive>0)
-								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+10, Screen.height-110, (cardBGW-10),50), "Tirage d'une\ncarte normale", styleTextePetitCentre);}
+								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+10, Screen.height-110, (cardBGW-10),50), "Tirage d'une\ncarte normale", styleTextePetitCentre);}
 							else	
-								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+10, Screen.height-110, (cardBGW-10),50), "Will be replaced\nby a normal card", styleTextePetitCentre);}
+								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+10, Screen.height-110, (cardBGW-10),50), "Will be replaced\nby a normal card", styleTextePetitCentre);}
 							}
 						else if(playerHandTypeSelectionSpecial[i]>0) 
 							{ 
 							GUI.color = new Color(1,0.9f,0.8f, (alpha /255));
-							GUI.DrawTexture(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+14, Screen.height-108, cardBGW-14, 46), fondNoir);
+							GUI.DrawTexture(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+14, Screen.height-108, cardBGW-14, 46), fondNoir);
 							
 							GUI.color = new Color(0,0,0, (alpha /255));
 							if(gameFrenchActive>0)	
-								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+12, Screen.height-110+2, (cardBGW-10),50), "Tirage d'une\ncarte de pouvoir", styleTextePetitCentre);}
+								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+12, Screen.height-110+2, (cardBGW-10),50), "Tirage d'une\ncarte de pouvoir", styleTextePetitCentre);}
 							else	
-								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+12, Screen.height-110+2, (cardBGW-10),50), "Will be replaced\nby a special card", styleTextePetitCentre);}
+								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+12, Screen.height-110+2, (cardBGW-10),50), "Will be replaced\nby a special card", styleTextePetitCentre);}
 							
 							GUI.color = new Color(1,0.6f,0.4f, (alpha /255));
 							if(gameFrenchActive>0)	
-								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+10, Screen.height-110, (cardBGW-10),50), "Tirage d'une\ncarte de pouvoir", styleTextePetitCentre);}
+								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+10, Screen.height-110, (cardBGW-10),50), "Tirage d'une\ncarte de pouvoir", styleTextePetitCentre);}
 							else	
-								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*planningCopyIncrement)+10, Screen.height-110, (cardBGW-10),50), "Will be replaced\nby a special card", styleTextePetitCentre);}
+								{GUI.Label(new Rect(Screen.width-23-cardBGW-(i*playerCardSpacing)+10, Screen.height-110, (cardBGW-10),50), "Will be replaced\nby a special card", styleTextePetitCentre);}
 							}
 						}
 					GUI.color = new Color(1,1,1, (alpha /255));
 					}
 				else
-					{afficheCarte( cardSize , (50+playerLeader), (Screen.width-20-cardBGW-(i*planningCopyIncrement)), (Screen.height- 20- cardBGH));}
+					{afficheCarte( cardSize , (50+playerLeader), (Screen.width-20-cardBGW-(i*playerCardSpacing)), (Screen.height- 20- cardBGH));}
 				}
 			}
 						
@@ -215,7 +215,7 @@ public partial class GameArena : MonoBehaviour
 			if(playerHand[i] > 0 && playerHandRevealed[i] > 0)
 				{
 				
-				if(mousePos.x>Screen.width-20-cardBGW-(i*planningCopyIncrement) && mousePos.x<=cardBGW+(Screen.width-20-cardBGW-(i*planningCopyIncrement)) && (Screen.height-mousePos.y)>Screen.height-20-cardBGH)
+				if(mousePos.x>Screen.width-20-cardBGW-(i*playerCardSpacing) && mousePos.x<=cardBGW+(Screen.width-20-cardBGW-(i*playerCardSpacing)) && (Screen.height-mousePos.y)>Screen.height-20-cardBGH)
 					{
 					playerSelectionOver=i+1;
 					if(playerHand[i] > 24) 
@@ -243,10 +243,10 @@ public partial class GameArena : MonoBehaviour
 				if( enemyHandRevealed[i] > 0)
 					{
 					if (enemyHandSelection[i] > 0) { GUI.color = new Color(1,0.9f,0.8f, (alpha /255));	} else {GUI.color = new Color(1,1,1, (alpha /255));}
-					if(enemyHand[i]+30 == enemyEliteCard) {afficheCarte( 2 ,  (enemyEliteCard), (20+i*planningCopyMargin), 20);}
-					else {afficheCarte( 2 , (enemyHand[i]), (20+i*planningCopyMargin), 20);}
+					if(enemyHand[i]+30 == enemyEliteCard) {afficheCarte( 2 ,  (enemyEliteCard), (20+i*enemyCardSpacing), 20);}
+					else {afficheCarte( 2 , (enemyHand[i]), (20+i*enemyCardSpacing), 20);}
 					
-					if(enemyHand[i] > 24 && mousePos.x> 20+i*planningCopyMargin &&  mousePos.x<=220+i*planningCopyMargin && (Screen.height- mousePos.y)< 20+ imageDeck_200[enemyHand[i]].height)
+					if(enemyHand[i] > 24 && mousePos.x> 20+i*enemyCardSpacing &&  mousePos.x<=220+i*enemyCardSpacing && (Screen.height- mousePos.y)< 20+ imageDeck_200[enemyHand[i]].height)
 						{
 						enemyCardSelection=i;
 						GUI.color = new Color(1,1,1, 0.4f);
@@ -259,7 +259,7 @@ public partial class GameArena : MonoBehaviour
 						}	
 					}
 				else
-					{afficheCarte( 2 , (50+enemyLeader), (20+i*planningCopyMargin), 20);}
+					{afficheCarte( 2 , (50+enemyLeader), (20+i*enemyCardSpacing), 20);}
 				}
 			}
 

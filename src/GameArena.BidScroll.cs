@@ -307,32 +307,32 @@ public partial class GameArena : MonoBehaviour
 	}
 	public virtual int decompteBandeauMessages()
 	{
-		int x = 0;
+		int compte = 0;
 		{
 			int i = 0;
 			while (i < UnityScript.Lang.Extensions.get_length(this.ecranScrollSpecialTab))
 			{
 				if (this.ecranScrollSpecialTab[(int)i] != string.Empty)
 				{
-					x++;
+					compte++;
 				}
 				i++;
 			}
 		}
-		return x;
+		return compte;
 	}
 	public virtual void ajouteBandeauMessage(object monMessage)
 	{
-		int posDdernEntree = decompteBandeauMessages();
-		if (posDdernEntree >= UnityScript.Lang.Extensions.get_length(this.ecranScrollSpecialTab))
+		int numMessages = decompteBandeauMessages();
+		if (numMessages >= UnityScript.Lang.Extensions.get_length(this.ecranScrollSpecialTab))
 		{
 			this.ecranScrollSpecialTab[(int)0] = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", string.Empty, monMessage), typeof(string));
 			this.ecranScrollSpecialTabStatus[(int)0] = 1;
 		}
 		else
 		{
-			this.ecranScrollSpecialTab[(int)posDdernEntree] = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", string.Empty, monMessage), typeof(string));
-			this.ecranScrollSpecialTabStatus[(int)posDdernEntree] = 1;
+			this.ecranScrollSpecialTab[(int)numMessages] = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", string.Empty, monMessage), typeof(string));
+			this.ecranScrollSpecialTabStatus[(int)numMessages] = 1;
 		}
 	}
 }

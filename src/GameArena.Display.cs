@@ -9,7 +9,6 @@ public partial class GameArena : MonoBehaviour {
 		int xStart = 20;
 		int yStart = Screen.height - 60;
 		int padding = 60;
-		int i_compteur = 0;
 		
 		if (tableauKeysInversePosition > 0) {
 			yStart = 20;
@@ -36,7 +35,6 @@ public partial class GameArena : MonoBehaviour {
 					yStart = yStart - padding;
 				}
 				
-				i_compteur++;
 			}
 			else if (tableauKeys[i] == 2) {
 				// Ombre
@@ -48,7 +46,6 @@ public partial class GameArena : MonoBehaviour {
 				GUI.Label(new Rect(xStart, yStart - 4, 400, imageKeys[0].height + 10), tableauKeysText[i], styleTexteMoyen);
 				
 				yStart = yStart - padding;
-				i_compteur++;
 			}
 		}
 	}

@@ -4,7 +4,7 @@ public partial class GameArena : MonoBehaviour
 {
 	public virtual void tirageCarteFocus(dynamic deckFocus, dynamic longueur, dynamic joueurCible)
 {
-	var y = 0;
+	var carteTirée = 0;
 	resetHand(deckChoiceIndexMemory, deckChoiceIndexMemory.Length);
 	for (int r = 0; r <= 3; ++r)
 	{
@@ -14,25 +14,25 @@ public partial class GameArena : MonoBehaviour
 			{
 				for (int i = playerDeckCurrent.Length - 1; i >= 0; --i)
 				{
-					if (playerDeckCurrent[i] > 0 && y == 0 && playerDeckCurrent[i] < 25)
+					if (playerDeckCurrent[i] > 0 && carteTirée == 0 && playerDeckCurrent[i] < 25)
 					{
 						deckFocus[r] = playerDeckCurrent[i];
 						deckChoiceIndexMemory[r] = i;
 						playerDeckCurrent[i] = 0;
-						y = 1;
+						carteTirée = 1;
 					}
 				}
 			}
 			else if (joueurCible == 2)
 			{
-				for (int t = enemyDeckCurrent.Length - 1; t >= 0; --t)
+				for (int i = enemyDeckCurrent.Length - 1; i >= 0; --i)
 				{
-					if (enemyDeckCurrent[t] > 0 && y == 0 && enemyDeckCurrent[t] < 25)
+					if (enemyDeckCurrent[i] > 0 && carteTirée == 0 && enemyDeckCurrent[i] < 25)
 					{
-						deckFocus[r] = enemyDeckCurrent[t];
-						deckChoiceIndexMemory[r] = t;
-						enemyDeckCurrent[t] = 0;
-						y = 1;
+						deckFocus[r] = enemyDeckCurrent[i];
+						deckChoiceIndexMemory[r] = i;
+						enemyDeckCurrent[i] = 0;
+						carteTirée = 1;
 					}
 				}
 			}
@@ -41,38 +41,38 @@ public partial class GameArena : MonoBehaviour
 		{
 			if (joueurCible == 1)
 			{
-				for (int a = playerDeckCurrent.Length - 1; a >= 0; --a)
+				for (int i = playerDeckCurrent.Length - 1; i >= 0; --i)
 				{
-					if (playerDeckCurrent[a] > 0 && y == 0 && playerDeckCurrent[a] >= 25)
+					if (playerDeckCurrent[i] > 0 && carteTirée == 0 && playerDeckCurrent[i] >= 25)
 					{
-						deckFocus[r] = playerDeckCurrent[a];
-						deckChoiceIndexMemory[r] = a;
-						playerDeckCurrent[a] = 0;
-						y = 1;
+						deckFocus[r] = playerDeckCurrent[i];
+						deckChoiceIndexMemory[r] = i;
+						playerDeckCurrent[i] = 0;
+						carteTirée = 1;
 					}
 				}
 			}
 			else if (joueurCible == 2)
 			{
-				for (int c = enemyDeckCurrent.Length - 1; c >= 0; --c)
+				for (int i = enemyDeckCurrent.Length - 1; i >= 0; --i)
 				{
-					if (enemyDeckCurrent[c] > 0 && y == 0 && enemyDeckCurrent[c] >= 25)
+					if (enemyDeckCurrent[i] > 0 && carteTirée == 0 && enemyDeckCurrent[i] >= 25)
 					{
-						deckFocus[r] = enemyDeckCurrent[c];
-						deckChoiceIndexMemory[r] = c;
-						enemyDeckCurrent[c] = 0;
-						y = 1;
+						deckFocus[r] = enemyDeckCurrent[i];
+						deckChoiceIndexMemory[r] = i;
+						enemyDeckCurrent[i] = 0;
+						carteTirée = 1;
 					}
 				}
 			}
 		}
 		
-		y = 0;
+		carteTirée = 0;
 	}
 }
 public virtual void tirageCarteNormale(dynamic joueurCible)
 {
-	var y = 0;
+	var rndCard = 0;
 	var carteTirée = 0;
 	if (joueurCible == 1)
 	{
@@ -80,19 +80,19 @@ public virtual void tirageCarteNormale(dynamic joueurCible)
 		{
 			if (playerDeckCurrent[i] > 0 && carteTirée == 0 && playerDeckCurrent[i] < 25)
 			{
-				y = playerDeckCurrent[i];
-				playerDeckCurrent[i] = 00;
+				rndCard = playerDeckCurrent[i];
+				playerDeckCurrent[i] = 0;
 				carteTirée = 1;
 			}
 		}
 		carteTirée = 0;
-		if (y > 0)
+		if (rndCard > 0)
 		{
 			for (int i = 0; i < playerHand.Length; ++i)
 			{
 				if (playerHand[i] == 0 && carteTirée == 0)
 				{
-					playerHand[i] = y;
+					playerHand[i] = rndCard;
 					carteTirée = 1;
 				}
 			}
@@ -107,19 +107,19 @@ public virtual void tirageCarteNormale(dynamic joueurCible)
 		{
 			if (enemyDeckCurrent[i] > 0 && carteTirée == 0 && enemyDeckCurrent[i] < 25)
 			{
-				y = enemyDeckCurrent[i];
-				enemyDeckCurrent[i] = 00;
+				rndCard = enemyDeckCurrent[i];
+				enemyDeckCurrent[i] = 0;
 				carteTirée = 1;
 			}
 		}
 		carteTirée = 0;
-		if (y > 0)
+		if (rndCard > 0)
 		{
 			for (int i = 0; i < enemyHand.Length; ++i)
 			{
 				if (enemyHand[i] == 0 && carteTirée == 0)
 				{
-					enemyHand[i] = y;
+					enemyHand[i] = rndCard;
 					carteTirée = 1;
 				}
 			}
@@ -130,7 +130,7 @@ public virtual void tirageCarteNormale(dynamic joueurCible)
 }
 public virtual void tirageCarteSpeciale(dynamic joueurCible)
 {
-	var y = 0;
+	var rndCard = 0;
 	var carteTirée = 0;
 	if (joueurCible == 1)
 	{
@@ -138,27 +138,27 @@ public virtual void tirageCarteSpeciale(dynamic joueurCible)
 		{
 			if (playerDeckCurrent[i] > 0 && carteTirée == 0 && playerDeckCurrent[i] >= 25)
 			{
-				y = playerDeckCurrent[i];
-				playerDeckCurrent[i] = 00;
+				rndCard = playerDeckCurrent[i];
+				playerDeckCurrent[i] = 0;
 				carteTirée = 1;
 			}
 		}
 		carteTirée = 0;
-		if (y > 0)
+		if (rndCard > 0)
 		{
 			for (int i = 0; i < playerHand.Length; ++i)
 			{
 				if (playerHand[i] == 0 && carteTirée == 0)
 				{
-					playerHand[i] = y;
+					playerHand[i] = rndCard;
 					carteTirée = 1;
-					//Si la carte est une carte focus + sa version 2, on prépare l'appel à laChargementLR
-					if (y > 24)
+					//Si la carte est une carte focus + sa version 2, on prépare l'appel à LanceChargementLR
+					if (rndCard > 24)
 					{
-						PrepareChargementLR(y);
-						if (y == playerEliteCard - 30 || y == enemyEliteCard - 30)
+						PrepareChargementLR(rndCard);
+						if (rndCard == playerEliteCard - 30 || rndCard == enemyEliteCard - 30)
 						{							
-							PrepareChargementLR(y + 30);
+							PrepareChargementLR(rndCard + 30);
 						}
 					}
 				}
@@ -174,27 +174,27 @@ public virtual void tirageCarteSpeciale(dynamic joueurCible)
 		{
 			if (enemyDeckCurrent[i] > 0 && carteTirée == 0 && enemyDeckCurrent[i] >= 25)
 			{
-				y = enemyDeckCurrent[i];
-				enemyDeckCurrent[i] = 00;
+				rndCard = enemyDeckCurrent[i];
+				enemyDeckCurrent[i] = 0;
 				carteTirée = 1;
 			}
 		}
 		carteTirée = 0;
-		if (y > 0)
+		if (rndCard > 0)
 		{
 			for (int i = 0; i < enemyHand.Length; ++i)
 			{
 				if (enemyHand[i] == 0 && carteTirée == 0)
 				{
-					enemyHand[i] = y;
+					enemyHand[i] = rndCard;
 					carteTirée = 1;
-					//Si la carte est une carte focus + sa version 2, on prépare l'appel à laChargementLR
-					if (y > 24)
+					//Si la carte est une carte focus + sa version 2, on prépare l'appel à LanceChargementLR
+					if (rndCard > 24)
 					{
-						PrepareChargementLR(y);
-						if (y == playerEliteCard - 30 || y == enemyEliteCard - 30)
+						PrepareChargementLR(rndCard);
+						if (rndCard == playerEliteCard - 30 || rndCard == enemyEliteCard - 30)
 						{							
-							PrepareChargementLR(y + 30);
+							PrepareChargementLR(rndCard + 30);
 						}
 					}
 				}
@@ -206,32 +206,32 @@ public virtual void tirageCarteSpeciale(dynamic joueurCible)
 }
 public virtual int compteRessourcesEnnemi()
 {
-	var y = 0;
-	y += enemySwords;
-	y += enemySkulls;
-	y += enemyHearts;
-	y += enemyShields;
-	return y;
+	var total = 0;
+	total += enemySwords;
+	total += enemySkulls;
+	total += enemyHearts;
+	total += enemyShields;
+	return total;
 }
 public virtual int compteRessourcesJoueur()
 {
-	var y = 0;
-	y += playerSwords;
-	y += playerSkulls;
-	y += playerHearts;
-	y += playerShields;
-	return y;
+	var total = 0;
+	total += playerSwords;
+	total += playerSkulls;
+	total += playerHearts;
+	total += playerShields;
+	return total;
 }
 public virtual int cartePresente(dynamic hand, dynamic longueur, dynamic recherche)
 {
-	var a = 0;
+	var compte = 0;
 	for (var i = 0; i < longueur; i += 1)
 	{
 		if (hand[i] == recherche)
 		{
-			a += 1;
+			compte += 1;
 		}
 	}
-	return a;
+	return compte;
 }
 }

@@ -7,16 +7,7 @@ public partial class GameArena : MonoBehaviour
 {
 	public virtual  void  afficheBandeauMessage( object alphaScore  )  
 	{
-		int i = checked(UnityEngine.Screen.height / 2 - 100);
-		int j = -348;
-		if(UnityEngine.Screen.height < 1000)
-		{
-			i = checked(i - 100);
-		}
-		else if(UnityEngine.Screen.height < 1080)
-		{
-			i = checked(i - 60);
-		}
+		int origineY = -348;
 		int index = 0;
 		while(true)
 		{
@@ -37,17 +28,17 @@ public partial class GameArena : MonoBehaviour
 					{
 						ecranScrollSpecialPositionX = 0;
 					}
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + 180 + j + checked(index * 60)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + 180 + origineY + checked(index * 60)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
 					if(Extensions.get_length(ecranScrollSpecialTab[index]) >= 42)
 					{
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + j + 180 + index * 60 + checked(ecranScrollSpecialBackground.height - 20)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + origineY + 180 + index * 60 + checked(ecranScrollSpecialBackground.height - 20)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
 					}
 					if(Extensions.get_length(ecranScrollSpecialTab[index]) >= 84)
 					{
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + j + 180 + index * 60 + checked(ecranScrollSpecialBackground.height - 20) + checked(ecranScrollSpecialBackground.height - 20)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)ecranScrollSpecialPositionX, (float)checked(UnityEngine.Screen.height / 2 + origineY + 180 + index * 60 + checked(ecranScrollSpecialBackground.height - 20) + checked(ecranScrollSpecialBackground.height - 20)), (float)ecranScrollSpecialBackground.width, (float)ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
 					}
 					UnityEngine.GUI.color = new UnityEngine.Color((float)0, (float)0, (float)0, 1f);
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float)checked(ecranScrollSpecialPositionX + 20), (float)checked(UnityEngine.Screen.height / 2 + j + 186 + index * 60), (float)checked(ecranScrollSpecialBackground.width - 30), (float)checked(ecranScrollSpecialBackground.height + 40)), Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, ecranScrollSpecialTab[index]), styleTextePetit);
+					UnityEngine.GUI.Label(new UnityEngine.Rect((float)checked(ecranScrollSpecialPositionX + 20), (float)checked(UnityEngine.Screen.height / 2 + origineY + 186 + index * 60), (float)checked(ecranScrollSpecialBackground.width - 30), (float)checked(ecranScrollSpecialBackground.height + 40)), Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, ecranScrollSpecialTab[index]), styleTextePetit);
 				}
 				index++;
 				continue;

@@ -131,12 +131,10 @@ public partial class GameArena : MonoBehaviour {
                 }
                 return leResultat;
         }
-		public virtual string determineMessageTrophee(object x, object y) {
+		public virtual string determineMessageTrophee(object colonne, object ligne) {
                 var leResultat = string.Empty;
                 if (gameFrenchActive > 0) {
-                        var ligne = y;
                         if (RuntimeServices.EqualityOperator(ligne, 0)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "Vous devez vaincre Sylvenia pour connaitre ce qui est cache ici.";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -155,7 +153,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "Vous devez vaincre tous les mages malefiques pour connaitre ce qui est cache ici.";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 1)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "Vous devez remporter la campagne d'Acheron pour avoir ce bonus.    (extension necessaire)";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -174,7 +171,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "Vous devez remporter 100 matchs multijoueur avec un mage malefique pour avoir ce bonus.";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 2)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "Vous devez remporter la campagne de Sylvenia pour avoir ce bonus.    (extension necessaire)";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -193,7 +189,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "Vous devez remporter 100 matchs multijoueur avec un mage bon pour avoir ce bonus.";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 3)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "Vous devez sortir indemne de tout un match pour avoir ce bonus.";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -212,7 +207,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "Vous devez sortir grand vainqueur de la Dragon League pour avoir ce bonus. (patch a venir)";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 4)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "Vous devez obtenir la combo 'Sword Mastery' au moins 3 fois pour avoir ce bonus.";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -231,7 +225,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "Vous devez reunir 50 Cranes en un seul match pour avoir ce bonus.";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 5)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "Vous devez obtenir la combo 'Avatar of Swords' pour avoir ce bonus.";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -251,9 +244,7 @@ public partial class GameArena : MonoBehaviour {
                                 }
                         }
                 } else {
-                        var ligne = y;
                         if (RuntimeServices.EqualityOperator(ligne, 0)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "You must defeat Sylvenia to know what is hidden here.";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -272,7 +263,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "You must defeat all evil mages to know what is hidden here.";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 1)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "You must win the Acheron campaign to know what is hidden here.    (expansion required)";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -291,7 +281,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "You must win 100 multiplayer matches with an evil mage to know what is hidden here.";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 2)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "You must win the Sylvenia campaign to know what is hidden here. (expansion required)";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -310,7 +299,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "You must win 100 multiplayer matches with a good-aligned mage to know what is hidden here.";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 3)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "You must stay unhurt in a whole match to know what is hidden here.";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -329,7 +317,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "You must win the online Dragon League to know what is hidden here. (included in next patch)";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 4)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "You must achieve the Sword Mastery combo at least 3 times to know what is hidden here.";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {
@@ -348,7 +335,6 @@ public partial class GameArena : MonoBehaviour {
                                         leResultat = "You must gather 50 Skulls in a match to know what is hidden here.";
                                 }
                         } else if (RuntimeServices.EqualityOperator(ligne, 5)) {
-                                var colonne = x;
                                 if (RuntimeServices.EqualityOperator(colonne, 0)) {
                                         leResultat = "You must become the Avatar of Swords to know what is hidden here.";
                                 } else if (RuntimeServices.EqualityOperator(colonne, 1)) {

@@ -172,14 +172,14 @@ else if (menuStep==16) {
 					if (IAD_focusChoice==1) {
 						if (battleRound>1 && compteDeck(enemyHand,enemyHand.Length)==0) { tirageCarteNormale(2); enemyHandExtended[0]=enemyHand[0]; }
 						else enemyHandExtended[0]=enemyHand[0];
-						int iii=1; if (enemyLeader==2 && enemySwords>=(playerShields+playerLife)) enemyFocusBerserk=1;
+						int indiceFocus=1; if (enemyLeader==2 && enemySwords>=(playerShields+playerLife)) enemyFocusBerserk=1;
 						while(IAD_focusChoice == 1 && enemyFocus>0) {
 							enemyFocus--;
 							tirageCarteFocus(deckChoiceEnemy,deckChoiceEnemy.Length,2);
 							
 							int[] enemyFocusValues = new int[4];
 							for (int i=0; i<deckChoiceEnemy.Length; i++) {
-								enemyHandExtended[iii] = deckChoiceEnemy[i]; valeurMain(enemyHandExtended,enemyHandExtended.Length);
+								enemyHandExtended[indiceFocus] = deckChoiceEnemy[i]; valeurMain(enemyHandExtended,enemyHandExtended.Length);
 								if (enemyLeader==1) {
 									if (deckChoiceEnemy[i]>24) fonctionRetour_rang=0; // Base - On privilégie les sorts et les rituels
 									if (deckChoiceEnemy[i]==35 || deckChoiceEnemy[i]==65) if (enemySkulls>=6) fonctionRetour_rang=3; // Focus - On valorise plus Ruin du Focus Skull Sylvenia
@@ -202,11 +202,11 @@ else if (menuStep==16) {
 							}
 							int selection=enemyFocusValues[0]; int selectionIndex = 0;
 							for (int i=0; i<enemyFocusValues.Length; i++) if (enemyFocusValues[i]>selection) { selection = enemyFocusValues[i]; selectionIndex = i; }
-							enemyHand[iii]=deckChoiceEnemy[selectionIndex];
-							enemyHandExtended [iii]=deckChoiceEnemy[selectionIndex];
+							enemyHand[indiceFocus]=deckChoiceEnemy[selectionIndex];
+							enemyHandExtended [indiceFocus]=deckChoiceEnemy[selectionIndex];
 							deckChoiceEnemy[selectionIndex]=0;
 							remetCarteFocus(deckChoiceEnemy,deckChoiceEnemy.Length,2);
-							iii++; IAD_focusChoice=0;
+							indiceFocus++; IAD_focusChoice=0;
 							if (enemyCrystals<20 || enemyLife<10) if (enemyFocus>0 && compteDeck(enemyHand,enemyHand.Length)<enemyHandLimit) { IAD_focusChoice=1; continue; }
 							if (enemyFocusBerserk>0 && enemyFocus>0 && compteDeck(enemyHand,enemyHand.Length)<enemyHandLimit) { IAD_focusChoice=1; }
 						}

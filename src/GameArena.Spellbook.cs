@@ -1,4 +1,3 @@
-#pragma warning disable 109
 using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
@@ -6,25 +5,25 @@ using UnityScript.Lang;
 
 public partial class GameArena : MonoBehaviour
 {
-	public virtual new void  afficheEcranSpellbook()
+	public virtual void afficheEcranSpellbook()
 	{
 		if (gameSpellbookActive > 0)
 		{
 			GUI.color = new Color(1, 1, 1, 0.7f);
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fondNoir);
-			int x = Screen.width / 2 - imageSpellbook.width / 2;
-			int y = Screen.height / 2 - imageSpellbook.height / 2;
+			int spellbookPosX = Screen.width / 2 - imageSpellbook.width / 2;
+			int spellbookPosY = Screen.height / 2 - imageSpellbook.height / 2;
 			GUI.color = new Color(1, 1, 1, 1);
-			GUI.DrawTexture(new Rect(x, y, imageSpellbook.width, imageSpellbook.height), imageSpellbook);
+			GUI.DrawTexture(new Rect(spellbookPosX, spellbookPosY, imageSpellbook.width, imageSpellbook.height), imageSpellbook);
 			int pageNumbers;
 			if (playerLeader == 1)
 			{
-				GUI.DrawTexture(new Rect(x + 43, y + 6, imagesSpellbook1[gameSpellbookPage].width, imagesSpellbook1[gameSpellbookPage].height), imagesSpellbook1[gameSpellbookPage]);
+				GUI.DrawTexture(new Rect(spellbookPosX + 43, spellbookPosY + 6, imagesSpellbook1[gameSpellbookPage].width, imagesSpellbook1[gameSpellbookPage].height), imagesSpellbook1[gameSpellbookPage]);
 				pageNumbers = imagesSpellbook1.Length;
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect(x + 235 - imagesSpellbook2[gameSpellbookPage].width / 2, y + 260 - imagesSpellbook2[gameSpellbookPage].height / 2, imagesSpellbook2[gameSpellbookPage].width, imagesSpellbook2[gameSpellbookPage].height), imagesSpellbook2[gameSpellbookPage]);
+				GUI.DrawTexture(new Rect(spellbookPosX + 235 - imagesSpellbook2[gameSpellbookPage].width / 2, spellbookPosY + 260 - imagesSpellbook2[gameSpellbookPage].height / 2, imagesSpellbook2[gameSpellbookPage].width, imagesSpellbook2[gameSpellbookPage].height), imagesSpellbook2[gameSpellbookPage]);
 				pageNumbers = imagesSpellbook2.Length;
 			}
 			engineDisplaySpellbook(playerLeader, gameSpellbookPage);
@@ -61,7 +60,7 @@ public partial class GameArena : MonoBehaviour
 		}
 	}
 	
-	public virtual new void  enginePlaySpellbookPlayer(object indicePage)
+	public virtual void enginePlaySpellbookPlayer(object indicePage)
 	{
 		resetSpecialMessages();
 		gameSpellWaitActive = 0;
@@ -338,19 +337,17 @@ public partial class GameArena : MonoBehaviour
 		}
 	}
 
-	public virtual new void  engineDisplaySpellbook(object indiceLeader, object indicePage)
+	public virtual void engineDisplaySpellbook(object indiceLeader, object indicePage)
 	{
-		int x = Screen.width / 2 - imageSpellbook.width / 2;
-		int y = Screen.height / 2 - imageSpellbook.height / 2;
+		int spellbookPosX = Screen.width / 2 - imageSpellbook.width / 2;
+		int spellbookPosY = Screen.height / 2 - imageSpellbook.height / 2;
 		string titre = string.Empty;
 		string subtitle = string.Empty;
 		string texteDescription1 = string.Empty;
 		string texteDescription2 = string.Empty;
-		string texteDescription3 = string.Empty;
 		if (RuntimeServices.EqualityOperator(indiceLeader, 1))
 		{
-			object expressionValue74 = indicePage;
-			if (RuntimeServices.EqualityOperator(expressionValue74, 0))
+			if (RuntimeServices.EqualityOperator(indicePage, 0))
 			{
 				if (gameFrenchActive > 0)
 				{
@@ -369,7 +366,7 @@ public partial class GameArena : MonoBehaviour
 					
 				}
 			}
-			else if (RuntimeServices.EqualityOperator(expressionValue74, 1))
+			else if (RuntimeServices.EqualityOperator(indicePage, 1))
 			{
 				if (gameFrenchActive > 0)
 				{
@@ -393,8 +390,7 @@ public partial class GameArena : MonoBehaviour
 		{
 			if (RuntimeServices.EqualityOperator(indiceLeader, 2))
 			{
-				object expressionValue75 = indicePage;
-				if (RuntimeServices.EqualityOperator(expressionValue75, 0))
+				if (RuntimeServices.EqualityOperator(indicePage, 0))
 				{
 					if (gameFrenchActive > 0)
 					{
@@ -415,7 +411,7 @@ public partial class GameArena : MonoBehaviour
 				}
 				else
 				{
-					if (RuntimeServices.EqualityOperator(expressionValue75, 1))
+					if (RuntimeServices.EqualityOperator(indicePage, 1))
 					{
 						if (gameFrenchActive > 0)
 						{
@@ -436,23 +432,23 @@ public partial class GameArena : MonoBehaviour
 			}
 		}
 		GUI.color = new Color(0.368627459f, 0.180392161f, 0, 1);
-		GUI.Label(new Rect(x + 530, y + 65, 295, 120), titre, styleTexte);
+		GUI.Label(new Rect(spellbookPosX + 530, spellbookPosY + 65, 295, 120), titre, styleTexte);
 		GUI.color = new Color(0.447058856f, 0.258823544f, 0, 1);
 		if (titre.Length > 15)
 		{
-			GUI.Label(new Rect(x + 530, y + 175, 295, 90), subtitle, styleTextePetit);
+			GUI.Label(new Rect(spellbookPosX + 530, spellbookPosY + 175, 295, 90), subtitle, styleTextePetit);
 			GUI.color = new Color(0, 0, 0, 1);
-			GUI.Label(new Rect(x + 530, y + 205, 285, 180), texteDescription1, styleTextePetit);
+			GUI.Label(new Rect(spellbookPosX + 530, spellbookPosY + 205, 285, 180), texteDescription1, styleTextePetit);
 			GUI.color = new Color(0.5f, 0.2f, 0.1f, 1);
-			GUI.Label(new Rect(x + 530, y + 385, 285, 180), texteDescription2, styleTextePetit);
+			GUI.Label(new Rect(spellbookPosX + 530, spellbookPosY + 385, 285, 180), texteDescription2, styleTextePetit);
 		}
 		else
 		{
-			GUI.Label(new Rect(x + 530, y + 125, 295, 90), subtitle, styleTextePetit);
+			GUI.Label(new Rect(spellbookPosX + 530, spellbookPosY + 125, 295, 90), subtitle, styleTextePetit);
 			GUI.color = new Color(0, 0, 0, 1);
-			GUI.Label(new Rect(x + 530, y + 190, 285, 180), texteDescription1, styleTextePetit);
+			GUI.Label(new Rect(spellbookPosX + 530, spellbookPosY + 190, 285, 180), texteDescription1, styleTextePetit);
 			GUI.color = new Color(0.5f, 0.2f, 0.1f, 1);
-			GUI.Label(new Rect(x + 530, y + 380, 285, 180), texteDescription2, styleTextePetit);
+			GUI.Label(new Rect(spellbookPosX + 530, spellbookPosY + 380, 285, 180), texteDescription2, styleTextePetit);
 		}
 	}
 }

@@ -292,10 +292,10 @@ public partial class GameArena : UnityEngine.MonoBehaviour {
 	}
 	
 	public virtual void LanceChargementLR (System.Object calqueDestination, System.Object indice) {
-		System.String URL = TabDUrl[System.Convert.ToInt32(indice)];
-		if ((URL!=""))
+		System.String localUrl = TabDUrl[System.Convert.ToInt32(indice)];
+		if ((localUrl!=""))
 		{
-		TabDLinks[System.Convert.ToInt32(indice)] = new UnityEngine.WWW((monCheminBase+URL));
+		TabDLinks[System.Convert.ToInt32(indice)] = new UnityEngine.WWW((monCheminBase+localUrl));
 		TabDLinks[System.Convert.ToInt32(indice)].LoadImageIntoTexture((UnityEngine.Texture2D) calqueDestination);
 		}
 	}
@@ -305,22 +305,22 @@ public partial class GameArena : UnityEngine.MonoBehaviour {
 		{
 		TabDUrl[i] = "";
 		}
-		System.String s0 = ("file://" + UnityEngine.Application.dataPath);
-		System.String s1 = "ExternalRes/";
+		System.String debutChemin = ("file://" + UnityEngine.Application.dataPath);
+		System.String dossierChemin = "ExternalRes/";
 		if (UnityEngine.Application.platform==UnityEngine.RuntimePlatform.OSXPlayer)
 		{
-		s0 = (s0+"/../../");
+		debutChemin = (debutChemin+"/../../");
 		}
 		else if (UnityEngine.Application.platform==UnityEngine.RuntimePlatform.WindowsPlayer)
 		{
-		s0 = (s0+"/../");
+		debutChemin = (debutChemin+"/../");
 		}
 		else
 		{
-		s0 = (s0+"/../");
+		debutChemin = (debutChemin+"/../");
 		}
-		monCheminApplication = s0;
-		monCheminBase = (monCheminApplication+s1);
+		monCheminApplication = debutChemin;
+		monCheminBase = (monCheminApplication+dossierChemin);
 		imageDeck_500[System.Convert.ToInt32(codeCarte)] = new UnityEngine.Texture2D (1024,1024, UnityEngine.TextureFormat.ARGB32, false);
 		TabDUrl[System.Convert.ToInt32(codeCarte)] = ("Cards_500/" + codeCarte + ".png");
 		LanceChargementLR(imageDeck_500[System.Convert.ToInt32(codeCarte)],codeCarte);
@@ -331,22 +331,22 @@ public partial class GameArena : UnityEngine.MonoBehaviour {
 		{
 		TabDUrl[i] = "";
 		}
-		System.String s0 = ("file://" + UnityEngine.Application.dataPath);
-		System.String s1 = "ExternalRes/";
+		System.String debutChemin = ("file://" + UnityEngine.Application.dataPath);
+		System.String dossierChemin = "ExternalRes/";
 		if (UnityEngine.Application.platform==UnityEngine.RuntimePlatform.OSXPlayer)
 		{
-		s0 = (s0+"/../../");
+		debutChemin = (debutChemin+"/../../");
 		}
 		else if (UnityEngine.Application.platform==UnityEngine.RuntimePlatform.WindowsPlayer)
 		{
-		s0 = (s0+"/../");
+		debutChemin = (debutChemin+"/../");
 		}
 		else
 		{
-		s0 = (s0+"/../");
+		debutChemin = (debutChemin+"/../");
 		}
-		monCheminApplication = s0;
-		monCheminBase = (monCheminApplication+s1);
+		monCheminApplication = debutChemin;
+		monCheminBase = (monCheminApplication+dossierChemin);
 		if (System.Convert.ToInt32(tailleModele)==200)
 		{
 		imageDeck_200[System.Convert.ToInt32(codeCarte)] = new UnityEngine.Texture2D (512,512, UnityEngine.TextureFormat.ARGB32, false);
@@ -379,22 +379,22 @@ public partial class GameArena : UnityEngine.MonoBehaviour {
 		{
 		TabDUrl[i] = "";
 		}
-		System.String s0 = ("file://" + UnityEngine.Application.dataPath);
-		System.String s1 = "ExternalRes/";
+		System.String debutChemin = ("file://" + UnityEngine.Application.dataPath);
+		System.String dossierChemin = "ExternalRes/";
 		if (UnityEngine.Application.platform==UnityEngine.RuntimePlatform.OSXPlayer)
 		{
-		s0 = (s0+"/../../");
+		debutChemin = (debutChemin+"/../../");
 		}
 		else if (UnityEngine.Application.platform==UnityEngine.RuntimePlatform.WindowsPlayer)
 		{
-		s0 = (s0+"/../");
+		debutChemin = (debutChemin+"/../");
 		}
 		else
 		{
-		s0 = (s0+"/../");
+		debutChemin = (debutChemin+"/../");
 		}
-		monCheminApplication = s0;
-		monCheminBase = (monCheminApplication+s1);
+		monCheminApplication = debutChemin;
+		monCheminBase = (monCheminApplication+dossierChemin);
 		UnityEngine.MonoBehaviour.print("Chargement dynamique de l'ecran tutoriel "+indicePage+"...");
 		if (gameFrenchActive>0)
 		{
