@@ -289,7 +289,7 @@ public partial class GameArena : MonoBehaviour
 				{
 				GUI.color = new Color(1,1,1,0);
 				if(GUI.Button(new Rect(177, Screen.height-elementInterfaceJoueur1.height+368, 120, 58), "" )) 
-					{playerSkulls = (int)(playerSkulls-5); playerFocus = (int)(playerFocus+1);
+					{playerSkulls = playerSkulls-5; playerFocus = playerFocus+1;
 					
 					if(gameFrenchActive>0)
 						{ajouteBandeauMessage("Vous detruisez 5 de vos Cranes pour obtenir 1 point de Focus.");}
@@ -303,7 +303,7 @@ public partial class GameArena : MonoBehaviour
 				{
 				GUI.color = new Color(1,1,1,0);
 				if(GUI.Button(new Rect(177, Screen.height-elementInterfaceJoueur1.height+308, 120, 58), "" )) 
-					{playerHearts = (int)(playerHearts-5); playerCrystals = (int)(playerCrystals+1);
+					{playerHearts = playerHearts-5; playerCrystals = playerCrystals+1;
 						if(gameFrenchActive>0)
 						{ajouteBandeauMessage("Vous utilisez 5 de vos Coeurs pour obtenir 1 Cristal.");}
 						else

@@ -46,9 +46,9 @@ else if (menuStep==16) {
 	if (gamePauseActive>0) {
 		afficheEcranBataille(255);
 		GUI.color=new Color(1,1,1,1);
-		GUI.DrawTexture(new Rect(0,(int)((Screen.height/2)-100),Screen.width,200),fondNoir);
-		if (gameFrenchActive>0) GUI.Button(new Rect((Screen.width/2)-280,(int)(Screen.height/2)-75,560,150),"Le jeu est en Pause",styleTexteTitre);
-		else GUI.Button(new Rect((Screen.width/2)-210,(int)(Screen.height/2)-75,500,150),"Game is paused",styleTexteTitre);
+		GUI.DrawTexture(new Rect(0,(Screen.height/2)-100,Screen.width,200),fondNoir);
+		if (gameFrenchActive>0) GUI.Button(new Rect((Screen.width/2)-280,(Screen.height/2)-75,560,150),"Le jeu est en Pause",styleTexteTitre);
+		else GUI.Button(new Rect((Screen.width/2)-210,(Screen.height/2)-75,500,150),"Game is paused",styleTexteTitre);
 		}
 	else if (gameStep==0) {
 		afficheEcranBataille(255);
@@ -125,10 +125,10 @@ else if (menuStep==16) {
 					int xCentre = (Screen.width/2)-20; int sizeZones=40; int yCentre = (Screen.height/2)-20;
 					Vector3 positionSourisBouclier=Input.mousePosition;
 					if (gameShieldActive<20) { // Affichage du tableau des scrolls prets a s'ouvrir
-						if (!(positionSourisBouclier.x>=(xCentre-sizeZones) || positionSourisBouclier.y<=(yCentre+sizeZones))) { gameShieldActive=11; GUI.DrawTexture(new Rect(xCentre-620,(int)(Screen.height/2)-275,imageSmallScroll.width,imageSmallScroll.height),imageSmallScroll); GUI.color=new Color(0.4f,0.15f,0f,1); GUI.Label(new Rect(xCentre-550+60,(int)(Screen.height/2)-185,250,80),"Draw 5 normal cards",styleTexteMoyen); }
-						else if (!(positionSourisBouclier.x<=(xCentre+sizeZones) || positionSourisBouclier.y<=(yCentre+sizeZones))) { gameShieldActive=12; GUI.DrawTexture(new Rect(xCentre+620-imageSmallScroll.width,(int)(Screen.height/2)-285,imageSmallScroll.width,imageSmallScroll.height),imageSmallScroll); GUI.color=new Color(0.4f,0.15f,0f,1); GUI.Label(new Rect(xCentre+560-imageSmallScroll.width-40,(int)(Screen.height/2)-210,imageSmallScroll.width,80),"Draw 4 normal cards\nDraw 1 special card",styleTexteMoyenDroite); }
-						else if (!(positionSourisBouclier.x>=(xCentre-sizeZones) || positionSourisBouclier.y>=(yCentre-sizeZones))) { gameShieldActive=13; GUI.DrawTexture(new Rect(xCentre-620,(int)(Screen.height/2)+245-imageSmallScroll.height,imageSmallScroll.width,imageSmallScroll.height),imageSmallScroll); GUI.color=new Color(0.4f,0.15f,0f,1); GUI.Label(new Rect(xCentre-550+60,(int)(Screen.height/2)+95,250,80),"Use your Focus\n("+playerFocus+" points left)",styleTexteMoyen); }
-						else if (!(positionSourisBouclier.x<=(xCentre+sizeZones) || positionSourisBouclier.y>=(yCentre-sizeZones))) { gameShieldActive=14; GUI.DrawTexture(new Rect(xCentre+630-imageSmallScroll.width,(int)(Screen.height/2)+245-imageSmallScroll.height,imageSmallScroll.width,imageSmallScroll.height),imageSmallScroll); GUI.color=new Color(0.4f,0.15f,0f,1); GUI.Label(new Rect(xCentre+560-imageSmallScroll.width-40,(int)(Screen.height/2)+245-160,imageSmallScroll.width,80),"Draw 3 normal cards\nDraw 2 special cards",styleTexteMoyenDroite); }
+						if (!(positionSourisBouclier.x>=(xCentre-sizeZones) || positionSourisBouclier.y<=(yCentre+sizeZones))) { gameShieldActive=11; GUI.DrawTexture(new Rect(xCentre-620,(Screen.height/2)-275,imageSmallScroll.width,imageSmallScroll.height),imageSmallScroll); GUI.color=new Color(0.4f,0.15f,0f,1); GUI.Label(new Rect(xCentre-550+60,(Screen.height/2)-185,250,80),"Draw 5 normal cards",styleTexteMoyen); }
+						else if (!(positionSourisBouclier.x<=(xCentre+sizeZones) || positionSourisBouclier.y<=(yCentre+sizeZones))) { gameShieldActive=12; GUI.DrawTexture(new Rect(xCentre+620-imageSmallScroll.width,(Screen.height/2)-285,imageSmallScroll.width,imageSmallScroll.height),imageSmallScroll); GUI.color=new Color(0.4f,0.15f,0f,1); GUI.Label(new Rect(xCentre+560-imageSmallScroll.width-40,(Screen.height/2)-210,imageSmallScroll.width,80),"Draw 4 normal cards\nDraw 1 special card",styleTexteMoyenDroite); }
+						else if (!(positionSourisBouclier.x>=(xCentre-sizeZones) || positionSourisBouclier.y>=(yCentre-sizeZones))) { gameShieldActive=13; GUI.DrawTexture(new Rect(xCentre-620,(Screen.height/2)+245-imageSmallScroll.height,imageSmallScroll.width,imageSmallScroll.height),imageSmallScroll); GUI.color=new Color(0.4f,0.15f,0f,1); GUI.Label(new Rect(xCentre-550+60,(Screen.height/2)+95,250,80),"Use your Focus\n("+playerFocus+" points left)",styleTexteMoyen); }
+						else if (!(positionSourisBouclier.x<=(xCentre+sizeZones) || positionSourisBouclier.y>=(yCentre-sizeZones))) { gameShieldActive=14; GUI.DrawTexture(new Rect(xCentre+630-imageSmallScroll.width,(Screen.height/2)+245-imageSmallScroll.height,imageSmallScroll.width,imageSmallScroll.height),imageSmallScroll); GUI.color=new Color(0.4f,0.15f,0f,1); GUI.Label(new Rect(xCentre+560-imageSmallScroll.width-40,(Screen.height/2)+245-160,imageSmallScroll.width,80),"Draw 3 normal cards\nDraw 2 special cards",styleTexteMoyenDroite); }
 						if (Input.GetMouseButton(0) && gameShieldActive>10) gameShieldActive+=10;
 					}
 					GUI.color=new Color(1,1,1,1);
@@ -413,7 +413,7 @@ else if (menuStep==16) {
 						else { openingBidValue = openingBidValue*2; gameStep=32; }
 					}
 					else if (openingBidWait==3) {
-						if (openingBidStartingValue<openingBidValue) playerCrystals -= (int)((openingBidValue/2));
+						if (openingBidStartingValue<openingBidValue) playerCrystals -= (openingBidValue/2);
 						else if (openingBidStartingValue==0) { }
 						else playerCrystals-= openingBidStartingValue;
 						enemyCrystals+=2;
@@ -491,7 +491,7 @@ else if (menuStep==16) {
 					else { 
 						battleActionTimer = 0; gameStep=1; battleStep=0; battleStepTimer = 0; 
 						// Calcul des crystaux du joueur et message
-						if (openingBidStartingValue<openingBidValue) enemyCrystals -= (int)((openingBidValue/2));
+						if (openingBidStartingValue<openingBidValue) enemyCrystals -= (openingBidValue/2);
 						else if (openingBidStartingValue==0) { } else enemyCrystals-= openingBidStartingValue;
 						playerCrystals+=2;
 						playEndStrike ();
@@ -930,7 +930,7 @@ else if (menuStep==16) {
 						else { challengeBidValue = challengeBidValue*2; gameStep=62; }
 					}
 					else if (openingBidWait==3) {
-						if (challengeBidStartingValue<challengeBidValue) { playerCrystals -= (openingBidValue+(int)((challengeBidValue/2))); enemyCrystals+=2; }
+						if (challengeBidStartingValue<challengeBidValue) { playerCrystals -= (openingBidValue+(challengeBidValue/2)); enemyCrystals+=2; }
 						else if (challengeBidStartingValue==0) {}
 						else { playerCrystals-= (openingBidValue+challengeBidStartingValue); enemyCrystals+=2; }
 						playEndStrike ();
@@ -993,7 +993,7 @@ else if (menuStep==16) {
 					if (battleActionTimer<=battleActionTimerLimit) { battleActionTimer += Time.deltaTime; }
 					else { 
 						battleActionTimer = 0; gameStep=1; battleStep=0; battleStepTimer = 0; 
-						if (challengeBidStartingValue<challengeBidValue) { enemyCrystals -= (openingBidValue+(int)((challengeBidValue/2))); playerCrystals+=2; }
+						if (challengeBidStartingValue<challengeBidValue) { enemyCrystals -= (openingBidValue+(challengeBidValue/2)); playerCrystals+=2; }
 						else if (challengeBidStartingValue==0) playerCrystals+=2;
 						else { enemyCrystals-= (openingBidValue+challengeBidStartingValue); playerCrystals+=2; }
 						// Musique de Victoire

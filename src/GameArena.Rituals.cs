@@ -32,7 +32,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 		}
 		;
 		var i = 0;
-		if (engineSupremacyLost((object)roundResultat) != 0)
+		if (engineSupremacyLost(roundResultat) != 0)
 		{
 			UnityEngine.MonoBehaviour.print((("Evénement Supremacy Lost pour le joueur " + roundResultat)));
 			if (roundResultat == 1)
