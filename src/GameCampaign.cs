@@ -90,7 +90,7 @@ public class GameCampaign : MonoBehaviour
         int mapIndex = 0;
         for (mapIndex = 0;
 mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
- mapIndex = ((int)(mapIndex + 1)))
+ mapIndex = mapIndex + 1)
         {
             this.map[mapIndex] = 444444;
             this.mapModel[mapIndex] = 1;
@@ -99,16 +99,16 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
         mapIndex = 0;
         for (mapIndex = 0;
 mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
- mapIndex = ((int)(mapIndex + 1)))
+ mapIndex = mapIndex + 1)
         {
-            if (((int)(mapIndex % 30)) == 0 || ((int)(((int)(mapIndex + 1)) % 30)) == 0)
+            if ((mapIndex % 30) == 0 || ((mapIndex + 1) % 30) == 0)
             {
                 this.map[mapIndex] = 444444;
                 this.mapModel[mapIndex] = UnityEngine.Random.Range(1, 21);
             }
         }
 
-        int nombreJoueurs = ((int)(UnityEngine.Random.Range(2, 5)));
+        int nombreJoueurs = UnityEngine.Random.Range(2, 5);
         int[] joueursDisplay = new int[12];
         joueursDisplay[0] = UnityEngine.Random.Range(2, 28);
         joueursDisplay[1] = UnityEngine.Random.Range(2, 28);
@@ -121,15 +121,14 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
         mapIndex = 0;
         for (mapIndex = 0;
 mapIndex < nombreJoueurs;
- mapIndex = ((int)(mapIndex + 1)))
+ mapIndex = mapIndex + 1)
         {
-            this.map[((int)(joueursDisplay[((int)(mapIndex * 3))] + ((int)(joueursDisplay[((int)(((int)(mapIndex * 3)) + 1))] * 30))))] = 111111;
-            this.mapModel[((int)(joueursDisplay[((int)(mapIndex * 3))] + ((int)(joueursDisplay[((int)(((int)(mapIndex * 3)) + 1))] * 30))))] = UnityEngine.Random.Range(1, 11);
+            this.map[joueursDisplay[mapIndex * 3] + (joueursDisplay[(mapIndex * 3) + 1] * 30)] = 111111;
+            this.mapModel[joueursDisplay[mapIndex * 3] + (joueursDisplay[(mapIndex * 3) + 1] * 30)] = UnityEngine.Random.Range(1, 11);
         }
 
         int regionStart = 0;
         int regionDuration = 0;
-        int overallMapIndex = 200;
         int tmpMapIndex = 0;
         int nextHex = 0;
         int regionIndex = 1;
@@ -144,276 +143,267 @@ mapIndex < nombreJoueurs;
         mapIndex = 0;
         for (mapIndex = 0;
 mapIndex < nombreJoueurs;
- mapIndex = ((int)(mapIndex + 1)))
+ mapIndex = mapIndex + 1)
         {
-            regionStart = ((int)(joueursDisplay[((int)(mapIndex * 3))] + ((int)(joueursDisplay[((int)(((int)(mapIndex * 3)) + 1))] * 30))));
-            regionDuration = ((int)(((int)(((int)(UnityEngine.Random.Range(1, 41) + UnityEngine.Random.Range(1, 41))) + UnityEngine.Random.Range(1, 41))) * 2));
+            regionStart = joueursDisplay[mapIndex * 3] + (joueursDisplay[(mapIndex * 3) + 1] * 30);
+            regionDuration = ((UnityEngine.Random.Range(1, 41) + UnityEngine.Random.Range(1, 41)) + UnityEngine.Random.Range(1, 41)) * 2;
             tmpMapIndex = regionStart;
             for (
                    ;
-                   ((int)(regionDuration)) > 0;
-                   regionDuration = ((int)(regionDuration - 1))
+                   regionDuration > 0;
+                   regionDuration = regionDuration - 1
                   )
             {
-                regionTextureLength = ((int)(UnityEngine.Random.Range(1, 13)));
-                regionStart = ((int)(UnityEngine.Random.Range(1, 7) + UnityEngine.Random.Range(1, 7)));
+                regionTextureLength = UnityEngine.Random.Range(1, 13);
+                regionStart = UnityEngine.Random.Range(1, 7) + UnityEngine.Random.Range(1, 7);
                 regionType = 0;
-                if (((int)(regionTextureLength)) == 1)
+                if (regionTextureLength == 1)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 8)));
-                    regionKind = ((int)(1));
+                    regionTexture = UnityEngine.Random.Range(1, 8);
+                    regionKind = 1;
                 }
-                else if (((int)(regionTextureLength)) == 2)
+                else if (regionTextureLength == 2)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 8)));
-                    regionKind = ((int)(1));
+                    regionTexture = UnityEngine.Random.Range(1, 8);
+                    regionKind = 1;
                 }
-                else if (((int)(regionTextureLength)) == 3)
+                else if (regionTextureLength == 3)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 8)));
-                    regionKind = ((int)(1));
+                    regionTexture = UnityEngine.Random.Range(1, 8);
+                    regionKind = 1;
                 }
-                else if (((int)(regionTextureLength)) == 4)
+                else if (regionTextureLength == 4)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 8)));
-                    regionKind = ((int)(1));
+                    regionTexture = UnityEngine.Random.Range(1, 8);
+                    regionKind = 1;
                 }
-                else if (((int)(regionTextureLength)) == 5)
+                else if (regionTextureLength == 5)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(8, 11)));
-                    regionKind = ((int)(UnityEngine.Random.Range(3, 5)));
+                    regionTexture = UnityEngine.Random.Range(8, 11);
+                    regionKind = UnityEngine.Random.Range(3, 5);
                 }
-                else if (((int)(regionTextureLength)) == 6)
+                else if (regionTextureLength == 6)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 10));
-                    regionKind = ((int)(5));
+                    regionTexture = UnityEngine.Random.Range(1, 11) + 10;
+                    regionKind = 5;
                 }
-                else if (((int)(regionTextureLength)) == 7)
+                else if (regionTextureLength == 7)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 10));
-                    regionKind = ((int)(5));
+                    regionTexture = UnityEngine.Random.Range(1, 11) + 10;
+                    regionKind = 5;
                 }
-                else if (((int)(regionTextureLength)) == 8)
+                else if (regionTextureLength == 8)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 10));
-                    regionKind = ((int)(6));
+                    regionTexture = UnityEngine.Random.Range(1, 11) + 10;
+                    regionKind = 6;
                 }
-                else if (((int)(regionTextureLength)) == 9)
+                else if (regionTextureLength == 9)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 11)));
-                    regionKind = ((int)(9));
+                    regionTexture = UnityEngine.Random.Range(1, 11);
+                    regionKind = 9;
                 }
-                else if (((int)(regionTextureLength)) == 10)
+                else if (regionTextureLength == 10)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 30));
-                    regionKind = ((int)(7));
+                    regionTexture = UnityEngine.Random.Range(1, 11) + 30;
+                    regionKind = 7;
                 }
-                else if (((int)(regionTextureLength)) == 11)
+                else if (regionTextureLength == 11)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 20));
-                    regionKind = ((int)(8));
+                    regionTexture = UnityEngine.Random.Range(1, 11) + 20;
+                    regionKind = 8;
                 }
-                else if (((int)(regionTextureLength)) == 12)
+                else if (regionTextureLength == 12)
                 {
-                    regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 20));
-                    regionKind = ((int)(8));
+                    regionTexture = UnityEngine.Random.Range(1, 11) + 20;
+                    regionKind = 8;
                 }
 
-                this.mapModel[tmpMapIndex] = ((int)(regionTexture));
-                this.mapRegionId[tmpMapIndex] = ((int)(regionIndex));
-                this.regionsType[regionIndex] = ((int)(regionKind));
-                regionType = ((int)(regionType + 1));
-                this.regionsSize[regionIndex] = ((int)(regionStart));
+                this.mapModel[tmpMapIndex] = regionTexture;
+                this.mapRegionId[tmpMapIndex] = regionIndex;
+                this.regionsType[regionIndex] = regionKind;
+                regionType = regionType + 1;
+                this.regionsSize[regionIndex] = regionStart;
                 for (
                        ;
-                       ((int)(regionType)) < regionStart;
+                       regionType < regionStart;
                       )
                 {
-                    regionDirection = ((int)(UnityEngine.Random.Range(1, 7)));
+                    regionDirection = UnityEngine.Random.Range(1, 7);
+                    if (regionDirection == 1)
                     {
-                        int _switch0 = ((int)(regionDirection));
-                        if (_switch0 == 1)
-                        {
-                            nextHex = ((int)(tmpMapIndex - 30));
-                        }
-                        else if (_switch0 == 2)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(tmpMapIndex + 1));
-                            else
-                                nextHex = ((int)(((int)(tmpMapIndex - 30)) + 1));
-                        }
-                        else if (_switch0 == 3)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(((int)(tmpMapIndex + 30)) + 1));
-                            else
-                                nextHex = ((int)(tmpMapIndex + 1));
-                        }
-                        else if (_switch0 == 4)
-                        {
-                            nextHex = ((int)(tmpMapIndex + 30));
-                        }
-                        else if (_switch0 == 5)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(((int)(tmpMapIndex + 30)) - 1));
-                            else
-                                nextHex = ((int)(tmpMapIndex - 1));
-                        }
-                        else if (_switch0 == 6)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(tmpMapIndex - 1));
-                            else
-                                nextHex = ((int)(((int)(tmpMapIndex - 30)) - 1));
-                        }
+                        nextHex = tmpMapIndex - 30;
+                    }
+                    else if (regionDirection == 2)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = tmpMapIndex + 1;
+                        else
+                            nextHex = (tmpMapIndex - 30) + 1;
+                    }
+                    else if (regionDirection == 3)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = (tmpMapIndex + 30) + 1;
+                        else
+                            nextHex = tmpMapIndex + 1;
+                    }
+                    else if (regionDirection == 4)
+                    {
+                        nextHex = tmpMapIndex + 30;
+                    }
+                    else if (regionDirection == 5)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = (tmpMapIndex + 30) - 1;
+                        else
+                            nextHex = tmpMapIndex - 1;
+                    }
+                    else if (regionDirection == 6)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = tmpMapIndex - 1;
+                        else
+                            nextHex = (tmpMapIndex - 30) - 1;
                     }
                     if (nextHex > 899 || nextHex <= 0)
                     {
-                        regionType = ((int)(regionType + 1));
-                        this.regionsSize[regionIndex] = ((int)(this.regionsSize[regionIndex] - 1));
+                        regionType = regionType + 1;
+                        this.regionsSize[regionIndex] = this.regionsSize[regionIndex] - 1;
                         continue;
                     }
 
-                    if (((int)(tmpMapIndex % 30)) == 0 && ((int)(nextHex % 30)) == 29)
+                    if ((tmpMapIndex % 30) == 0 && (nextHex % 30) == 29)
                     {
-                        regionType = ((int)(regionType + 1));
-                        this.regionsSize[regionIndex] = ((int)(this.regionsSize[regionIndex] - 1));
+                        regionType = regionType + 1;
+                        this.regionsSize[regionIndex] = this.regionsSize[regionIndex] - 1;
                         continue;
                     }
 
-                    if (((int)(nextHex % 30)) == 0 && ((int)(tmpMapIndex % 30)) == 29)
+                    if ((nextHex % 30) == 0 && (tmpMapIndex % 30) == 29)
                     {
-                        regionType = ((int)(regionType + 1));
-                        this.regionsSize[regionIndex] = ((int)(this.regionsSize[regionIndex] - 1));
+                        regionType = regionType + 1;
+                        this.regionsSize[regionIndex] = this.regionsSize[regionIndex] - 1;
                         continue;
                     }
 
-                    if (((int)(this.map[nextHex])) != 444444)
+                    if (this.map[nextHex] != 444444)
                     {
-                        regionType = ((int)(regionType + 1));
-                        this.regionsSize[regionIndex] = ((int)(this.regionsSize[regionIndex] - 1));
+                        regionType = regionType + 1;
+                        this.regionsSize[regionIndex] = this.regionsSize[regionIndex] - 1;
                         continue;
                     }
 
                     this.map[nextHex] = 111111;
-                    this.mapRegionId[nextHex] = ((int)(regionIndex));
+                    this.mapRegionId[nextHex] = regionIndex;
+                    if (regionTextureLength == 1)
                     {
-                        int _switch1 = ((int)(regionTextureLength));
-                        if (_switch1 == 1)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 8)));
-                        }
-                        else if (_switch1 == 2)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 8)));
-                        }
-                        else if (_switch1 == 3)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 8)));
-                        }
-                        else if (_switch1 == 4)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 8)));
-                        }
-                        else if (_switch1 == 5)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(8, 11)));
-                        }
-                        else if (_switch1 == 6)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 10));
-                        }
-                        else if (_switch1 == 7)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 10));
-                        }
-                        else if (_switch1 == 8)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 10));
-                        }
-                        else if (_switch1 == 9)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 11)));
-                        }
-                        else if (_switch1 == 10)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 30));
-                        }
-                        else if (_switch1 == 11)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 20));
-                        }
-                        else if (_switch1 == 12)
-                        {
-                            regionTexture = ((int)(UnityEngine.Random.Range(1, 11) + 20));
-                        }
+                        regionTexture = UnityEngine.Random.Range(1, 8);
                     }
-                    this.mapModel[nextHex] = ((int)(regionTexture));
-                    tmpMapIndex = ((int)(nextHex));
-                    regionType = ((int)(regionType + 1));
+                    else if (regionTextureLength == 2)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 8);
+                    }
+                    else if (regionTextureLength == 3)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 8);
+                    }
+                    else if (regionTextureLength == 4)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 8);
+                    }
+                    else if (regionTextureLength == 5)
+                    {
+                        regionTexture = UnityEngine.Random.Range(8, 11);
+                    }
+                    else if (regionTextureLength == 6)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 11) + 10;
+                    }
+                    else if (regionTextureLength == 7)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 11) + 10;
+                    }
+                    else if (regionTextureLength == 8)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 11) + 10;
+                    }
+                    else if (regionTextureLength == 9)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 11);
+                    }
+                    else if (regionTextureLength == 10)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 11) + 30;
+                    }
+                    else if (regionTextureLength == 11)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 11) + 20;
+                    }
+                    else if (regionTextureLength == 12)
+                    {
+                        regionTexture = UnityEngine.Random.Range(1, 11) + 20;
+                    }
+                    this.mapModel[nextHex] = regionTexture;
+                    tmpMapIndex = nextHex;
+                    regionType = regionType + 1;
                 }
 
-                regionIndex = ((int)(regionIndex + 1));
-                enterMap = ((int)(0));
+                regionIndex = regionIndex + 1;
+                enterMap = 0;
                 for (
                        ;
-                       ((int)(enterMap)) == 0 && ((int)(regionDuration)) > 0;
+                       enterMap == 0 && regionDuration > 0;
                       )
                 {
-                    regionStart = ((int)(UnityEngine.Random.Range(1, 7)));
+                    regionStart = UnityEngine.Random.Range(1, 7);
+                    if (regionStart == 1)
                     {
-                        int _switch2 = ((int)(regionStart));
-                        if (_switch2 == 1)
-                        {
-                            nextHex = ((int)(tmpMapIndex - 30));
-                        }
-                        else if (_switch2 == 2)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(tmpMapIndex + 1));
-                            else
-                                nextHex = ((int)(((int)(tmpMapIndex - 30)) + 1));
-                        }
-                        else if (_switch2 == 3)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(((int)(tmpMapIndex + 30)) + 1));
-                            else
-                                nextHex = ((int)(tmpMapIndex + 1));
-                        }
-                        else if (_switch2 == 4)
-                        {
-                            nextHex = ((int)(tmpMapIndex + 30));
-                        }
-                        else if (_switch2 == 5)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(((int)(tmpMapIndex + 30)) - 1));
-                            else
-                                nextHex = ((int)(tmpMapIndex - 1));
-                        }
-                        else if (_switch2 == 6)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(tmpMapIndex - 1));
-                            else
-                                nextHex = ((int)(((int)(tmpMapIndex - 30)) - 1));
-                        }
+                        nextHex = tmpMapIndex - 30;
+                    }
+                    else if (regionStart == 2)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = tmpMapIndex + 1;
+                        else
+                            nextHex = (tmpMapIndex - 30) + 1;
+                    }
+                    else if (regionStart == 3)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = (tmpMapIndex + 30) + 1;
+                        else
+                            nextHex = tmpMapIndex + 1;
+                    }
+                    else if (regionStart == 4)
+                    {
+                        nextHex = tmpMapIndex + 30;
+                    }
+                    else if (regionStart == 5)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = (tmpMapIndex + 30) - 1;
+                        else
+                            nextHex = tmpMapIndex - 1;
+                    }
+                    else if (regionStart == 6)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = tmpMapIndex - 1;
+                        else
+                            nextHex = (tmpMapIndex - 30) - 1;
                     }
                     if (nextHex > 899 || nextHex <= 0)
-                        regionDuration = ((int)(regionDuration - 1));
-                    else if (((int)(tmpMapIndex % 30)) == 0 && ((int)(nextHex % 30)) == 29)
-                        regionDuration = ((int)(regionDuration - 1));
-                    else if (((int)(nextHex % 30)) == 0 && ((int)(tmpMapIndex % 30)) == 29)
-                        regionDuration = ((int)(regionDuration - 1));
-                    else if (((int)(this.map[nextHex])) != 444444)
-                        regionDuration = ((int)(regionDuration - 1));
+                        regionDuration = regionDuration - 1;
+                    else if ((tmpMapIndex % 30) == 0 && (nextHex % 30) == 29)
+                        regionDuration = regionDuration - 1;
+                    else if ((nextHex % 30) == 0 && (tmpMapIndex % 30) == 29)
+                        regionDuration = regionDuration - 1;
+                    else if (this.map[nextHex] != 444444)
+                        regionDuration = regionDuration - 1;
                     else
                     {
-                        tmpMapIndex = ((int)(nextHex));
-                        enterMap = ((int)(1));
+                        tmpMapIndex = nextHex;
+                        enterMap = 1;
                     }
                 }
 
@@ -423,9 +413,6 @@ mapIndex < nombreJoueurs;
 
         int eMCptDirectionsCorrectionCheck = 0;
         int eMCptAnalyseNbr = 0;
-        int eMCptDirection = 0;
-        int eMCptDirectionMulti = 0;
-        int emDirectionsIndex = 0;
         int emHexNumberInMap = 0;
         int[] emCheckedHex = new int[(30 * 30)];
         if (this.settingMapGenerator_extendLands > 0)
@@ -433,83 +420,79 @@ mapIndex < nombreJoueurs;
             mapIndex = 0;
             for (mapIndex = 0;
     mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
-     mapIndex = ((int)(mapIndex + 1)))
+     mapIndex = mapIndex + 1)
             {
-                emCheckedHex[mapIndex] = ((int)(this.map[mapIndex]));
-                if (((int)(this.map[mapIndex])) == 111111)
+                emCheckedHex[mapIndex] = this.map[mapIndex];
+                if (this.map[mapIndex] == 111111)
                 {
-                    tmpMapIndex = ((int)(mapIndex));
-                    regionTexture = ((int)(111111));
-                    nextHex = ((int)(0));
-                    eMCptAnalyseNbr = ((int)(0));
+                    tmpMapIndex = mapIndex;
+                    regionTexture = 111111;
+                    nextHex = 0;
+                    eMCptAnalyseNbr = 0;
                     for (eMCptAnalyseNbr = 0;
      eMCptAnalyseNbr < UnityScript.Lang.Extensions.get_length(enterMapDirections);
-     eMCptAnalyseNbr = ((int)(eMCptAnalyseNbr + 1)))
-                        enterMapDirections[eMCptAnalyseNbr] = ((int)(1));
-                    regionDirection = ((int)(1));
+     eMCptAnalyseNbr = eMCptAnalyseNbr + 1)
+                        enterMapDirections[eMCptAnalyseNbr] = 1;
+                    regionDirection = 1;
                     for (
                            ;
-                           ((int)(regionDirection)) < 7;
-                           regionDirection = ((int)(regionDirection + 1))
+                           regionDirection < 7;
+                           regionDirection = regionDirection + 1
                           )
                     {
-                        enterMapDirections[((int)(regionDirection - 1))] = ((int)(1));
-                        eMCptDirection = regionDirection;
+                        enterMapDirections[regionDirection - 1] = 1;
+                        if (regionDirection == 1)
                         {
-                            int _switch3 = ((int)(eMCptDirection));
-                            if (_switch3 == 1)
-                            {
-                                nextHex = ((int)(tmpMapIndex - 30));
-                            }
-                            else if (_switch3 == 2)
-                            {
-                                if (((int)(tmpMapIndex % 2)) != 0)
-                                    nextHex = ((int)(tmpMapIndex + 1));
-                                else
-                                    nextHex = ((int)(((int)(tmpMapIndex - 30)) + 1));
-                            }
-                            else if (_switch3 == 3)
-                            {
-                                if (((int)(tmpMapIndex % 2)) != 0)
-                                    nextHex = ((int)(((int)(tmpMapIndex + 30)) + 1));
-                                else
-                                    nextHex = ((int)(tmpMapIndex + 1));
-                            }
-                            else if (_switch3 == 4)
-                            {
-                                nextHex = ((int)(tmpMapIndex + 30));
-                            }
-                            else if (_switch3 == 5)
-                            {
-                                if (((int)(tmpMapIndex % 2)) != 0)
-                                    nextHex = ((int)(((int)(tmpMapIndex + 30)) - 1));
-                                else
-                                    nextHex = ((int)(tmpMapIndex - 1));
-                            }
-                            else if (_switch3 == 6)
-                            {
-                                if (((int)(tmpMapIndex % 2)) != 0)
-                                    nextHex = ((int)(tmpMapIndex - 1));
-                                else
-                                    nextHex = ((int)(((int)(tmpMapIndex - 30)) - 1));
-                            }
+                            nextHex = tmpMapIndex - 30;
+                        }
+                        else if (regionDirection == 2)
+                        {
+                            if ((tmpMapIndex % 2) != 0)
+                                nextHex = tmpMapIndex + 1;
+                            else
+                                nextHex = (tmpMapIndex - 30) + 1;
+                        }
+                        else if (regionDirection == 3)
+                        {
+                            if ((tmpMapIndex % 2) != 0)
+                                nextHex = (tmpMapIndex + 30) + 1;
+                            else
+                                nextHex = tmpMapIndex + 1;
+                        }
+                        else if (regionDirection == 4)
+                        {
+                            nextHex = tmpMapIndex + 30;
+                        }
+                        else if (regionDirection == 5)
+                        {
+                            if ((tmpMapIndex % 2) != 0)
+                                nextHex = (tmpMapIndex + 30) - 1;
+                            else
+                                nextHex = tmpMapIndex - 1;
+                        }
+                        else if (regionDirection == 6)
+                        {
+                            if ((tmpMapIndex % 2) != 0)
+                                nextHex = tmpMapIndex - 1;
+                            else
+                                nextHex = (tmpMapIndex - 30) - 1;
                         }
                         if (nextHex > 899 || nextHex <= 0)
                         {
                             continue;
                         }
 
-                        if (((int)(tmpMapIndex % 30)) == 0 && ((int)(nextHex % 30)) == 29)
+                        if ((tmpMapIndex % 30) == 0 && (nextHex % 30) == 29)
                         {
                             continue;
                         }
 
-                        if (((int)(nextHex % 30)) == 0 && ((int)(tmpMapIndex % 30)) == 29)
+                        if ((nextHex % 30) == 0 && (tmpMapIndex % 30) == 29)
                         {
                             continue;
                         }
 
-                        if (((int)(this.map[nextHex])) == 444444)
+                        if (this.map[nextHex] == 444444)
                             emCheckedHex[nextHex] = 111111;
                     }
 
@@ -520,105 +503,98 @@ mapIndex < nombreJoueurs;
             mapIndex = 0;
             for (mapIndex = 0;
      mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
-     mapIndex = ((int)(mapIndex + 1)))
-                this.map[mapIndex] = ((int)(emCheckedHex[mapIndex]));
+     mapIndex = mapIndex + 1)
+                this.map[mapIndex] = emCheckedHex[mapIndex];
         }
 
         mapIndex = 0;
         for (mapIndex = 0;
 mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
- mapIndex = ((int)(mapIndex + 1)))
+ mapIndex = mapIndex + 1)
         {
-            if (((int)(this.map[mapIndex])) == 111111)
+            if (this.map[mapIndex] == 111111)
             {
-                tmpMapIndex = ((int)(mapIndex));
-                regionTexture = ((int)(111111));
-                nextHex = ((int)(0));
-                eMCptAnalyseNbr = ((int)(0));
+                tmpMapIndex = mapIndex;
+                regionTexture = 111111;
+                nextHex = 0;
+                eMCptAnalyseNbr = 0;
                 for (eMCptAnalyseNbr = 0;
  eMCptAnalyseNbr < UnityScript.Lang.Extensions.get_length(enterMapDirections);
- eMCptAnalyseNbr = ((int)(eMCptAnalyseNbr + 1)))
-                    enterMapDirections[eMCptAnalyseNbr] = ((int)(1));
-                regionDirection = ((int)(1));
+ eMCptAnalyseNbr = eMCptAnalyseNbr + 1)
+                    enterMapDirections[eMCptAnalyseNbr] = 1;
+                regionDirection = 1;
                 for (
                        ;
-                       ((int)(regionDirection)) < 7;
-                       regionDirection = ((int)(regionDirection + 1))
+                       regionDirection < 7;
+                       regionDirection = regionDirection + 1
                       )
                 {
-                    enterMapDirections[((int)(regionDirection - 1))] = ((int)(1));
-                    eMCptDirection = regionDirection;
+                    enterMapDirections[regionDirection - 1] = 1;
+                    if (regionDirection == 1)
                     {
-                        int _switch4 = ((int)(eMCptDirection));
-                        if (_switch4 == 1)
-                        {
-                            nextHex = ((int)(tmpMapIndex - 30));
-                        }
-                        else if (_switch4 == 2)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(tmpMapIndex + 1));
-                            else
-                                nextHex = ((int)(((int)(tmpMapIndex - 30)) + 1));
-                        }
-                        else if (_switch4 == 3)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(((int)(tmpMapIndex + 30)) + 1));
-                            else
-                                nextHex = ((int)(tmpMapIndex + 1));
-                        }
-                        else if (_switch4 == 4)
-                        {
-                            nextHex = ((int)(tmpMapIndex + 30));
-                        }
-                        else if (_switch4 == 5)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(((int)(tmpMapIndex + 30)) - 1));
-                            else
-                                nextHex = ((int)(tmpMapIndex - 1));
-                        }
-                        else if (_switch4 == 6)
-                        {
-                            if (((int)(tmpMapIndex % 2)) != 0)
-                                nextHex = ((int)(tmpMapIndex - 1));
-                            else
-                                nextHex = ((int)(((int)(tmpMapIndex - 30)) - 1));
-                        }
+                        nextHex = tmpMapIndex - 30;
+                    }
+                    else if (regionDirection == 2)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = tmpMapIndex + 1;
+                        else
+                            nextHex = (tmpMapIndex - 30) + 1;
+                    }
+                    else if (regionDirection == 3)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = (tmpMapIndex + 30) + 1;
+                        else
+                            nextHex = tmpMapIndex + 1;
+                    }
+                    else if (regionDirection == 4)
+                    {
+                        nextHex = tmpMapIndex + 30;
+                    }
+                    else if (regionDirection == 5)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = (tmpMapIndex + 30) - 1;
+                        else
+                            nextHex = tmpMapIndex - 1;
+                    }
+                    else if (regionDirection == 6)
+                    {
+                        if ((tmpMapIndex % 2) != 0)
+                            nextHex = tmpMapIndex - 1;
+                        else
+                            nextHex = (tmpMapIndex - 30) - 1;
                     }
                     if (nextHex > 899 || nextHex <= 0)
                     {
                         continue;
                     }
 
-                    if (((int)(tmpMapIndex % 30)) == 0 && ((int)(nextHex % 30)) == 29)
+                    if ((tmpMapIndex % 30) == 0 && (nextHex % 30) == 29)
                     {
                         continue;
                     }
 
-                    if (((int)(nextHex % 30)) == 0 && ((int)(tmpMapIndex % 30)) == 29)
+                    if ((nextHex % 30) == 0 && (tmpMapIndex % 30) == 29)
                     {
                         continue;
                     }
 
-                    if (((int)(this.map[nextHex])) == 444444)
-                        enterMapDirections[((int)(regionDirection - 1))] = ((int)(4));
+                    if (this.map[nextHex] == 444444)
+                        enterMapDirections[regionDirection - 1] = 4;
                 }
 
-                enterMap = ((int)(((int)(((int)(((int)(((int)(((int)(enterMapDirections[5] + ((int)(enterMapDirections[4] * 10)))) + ((int)(enterMapDirections[3] * 100)))) + ((int)(enterMapDirections[2] * 1000)))) + ((int)(enterMapDirections[1] * 10000)))) + ((int)(enterMapDirections[0] * 100000))))));
-                this.map[mapIndex] = ((int)(enterMap));
-                this.mapModel[mapIndex] = ((int)(UnityEngine.Random.Range(1, 21)));
+                enterMap = ((((enterMapDirections[5] + (enterMapDirections[4] * 10)) + (enterMapDirections[3] * 100)) + (enterMapDirections[2] * 1000)) + (enterMapDirections[1] * 10000)) + (enterMapDirections[0] * 100000);
+                this.map[mapIndex] = enterMap;
+                this.mapModel[mapIndex] = UnityEngine.Random.Range(1, 21);
             }
 
         }
 
-        eMCptDirectionsCorrectionCheck = ((int)(0));
-        eMCptAnalyseNbr = ((int)(0));
-        eMCptDirection = ((int)(0));
-        eMCptDirectionMulti = ((int)(0));
-        emHexNumberInMap = ((int)(0));
-        emDirectionsIndex = ((int)(0));
+        eMCptDirectionsCorrectionCheck = 0;
+        eMCptAnalyseNbr = 0;
+        emHexNumberInMap = 0;
         int emMaxDirections = 5;
         int emDirectionPaired = 0;
         int emOppositeDirection = 0;
@@ -627,92 +603,88 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
         mapIndex = 0;
         for (mapIndex = 0;
 mapIndex < UnityScript.Lang.Extensions.get_length(this.map);
- mapIndex = ((int)(mapIndex + 1)))
+ mapIndex = mapIndex + 1)
         {
-            emHexNumberInMap = ((int)(this.map[mapIndex]));
-            emDirections[0] = ((int)(UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 100000)));
-            emDirections[1] = ((int)(((int)(UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 10000)) - ((int)(emDirections[0] * 10)))));
-            emDirections[2] = ((int)(((int)(((int)(UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 1000)) - ((int)(emDirections[1] * 10)))) - ((int)(emDirections[0] * 100)))));
-            emDirections[3] = ((int)(((int)(((int)(((int)(UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 100)) - ((int)(emDirections[2] * 10)))) - ((int)(emDirections[1] * 100)))) - ((int)(emDirections[0] * 1000)))));
-            emDirections[4] = ((int)(((int)(((int)(((int)(((int)(UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 10)) - ((int)(emDirections[3] * 10)))) - ((int)(emDirections[2] * 100)))) - ((int)(emDirections[1] * 1000)))) - ((int)(emDirections[0] * 10000)))));
-            emDirections[5] = ((int)(((int)(((int)(((int)(((int)(emHexNumberInMap - ((int)(emDirections[4] * 10)))) - ((int)(emDirections[3] * 100)))) - ((int)(emDirections[2] * 1000)))) - ((int)(emDirections[1] * 10000)))) - ((int)(emDirections[0] * 100000))));
+            emHexNumberInMap = this.map[mapIndex];
+            emDirections[0] = UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 100000);
+            emDirections[1] = UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 10000) - (emDirections[0] * 10);
+            emDirections[2] = (UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 1000) - (emDirections[1] * 10)) - (emDirections[0] * 100);
+            emDirections[3] = ((UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 100) - (emDirections[2] * 10)) - (emDirections[1] * 100)) - (emDirections[0] * 1000);
+            emDirections[4] = (((UnityScript.Lang.UnityBuiltins.parseInt(emHexNumberInMap / 10) - (emDirections[3] * 10)) - (emDirections[2] * 100)) - (emDirections[1] * 1000)) - (emDirections[0] * 10000);
+            emDirections[5] = ((((emHexNumberInMap - (emDirections[4] * 10)) - (emDirections[3] * 100)) - (emDirections[2] * 1000)) - (emDirections[1] * 10000)) - (emDirections[0] * 100000);
             eMCptDirectionsCorrectionCheck = 0;
             for (int emTmpHexIndex = 0;
          emTmpHexIndex < UnityScript.Lang.Extensions.get_length(enterMapDirections);
-         emTmpHexIndex = ((int)(emTmpHexIndex + 1)))
-                enterMapDirections[emTmpHexIndex] = ((int)(emDirections[emTmpHexIndex]));
+         emTmpHexIndex = emTmpHexIndex + 1)
+                enterMapDirections[emTmpHexIndex] = emDirections[emTmpHexIndex];
             for (int emCheckIndex = 0;
      emCheckIndex <= emMaxDirections;
-     emCheckIndex = ((int)(emCheckIndex + 1)))
+     emCheckIndex = emCheckIndex + 1)
             {
-                emDirectionsIndex = ((int)(emCheckIndex));
+                if (emCheckIndex == 0)
                 {
-                    int _switch5 = ((int)(emDirectionsIndex));
-                    if (_switch5 == 0)
-                    {
-                        emDirectionPaired = ((int)(5));
-                        emOppositeDirection = ((int)(100000));
-                        emDirectionPaired2 = ((int)(1));
-                        emOppositeDirection2 = ((int)(10));
-                    }
-                    else if (_switch5 == 1)
-                    {
-                        emDirectionPaired = ((int)(0));
-                        emOppositeDirection = ((int)(1));
-                        emDirectionPaired2 = ((int)(2));
-                        emOppositeDirection2 = ((int)(100));
-                    }
-                    else if (_switch5 == 2)
-                    {
-                        emDirectionPaired = ((int)(1));
-                        emOppositeDirection = ((int)(10));
-                        emDirectionPaired2 = ((int)(3));
-                        emOppositeDirection2 = ((int)(1000));
-                    }
-                    else if (_switch5 == 3)
-                    {
-                        emDirectionPaired = ((int)(2));
-                        emOppositeDirection = ((int)(100));
-                        emDirectionPaired2 = ((int)(4));
-                        emOppositeDirection2 = ((int)(10000));
-                    }
-                    else if (_switch5 == 4)
-                    {
-                        emDirectionPaired = ((int)(3));
-                        emOppositeDirection = ((int)(1000));
-                        emDirectionPaired2 = ((int)(5));
-                        emOppositeDirection2 = ((int)(100000));
-                    }
-                    else if (_switch5 == 5)
-                    {
-                        emDirectionPaired = ((int)(4));
-                        emOppositeDirection = ((int)(10000));
-                        emDirectionPaired2 = ((int)(0));
-                        emOppositeDirection2 = ((int)(1));
-                    }
+                    emDirectionPaired = 5;
+                    emOppositeDirection = 100000;
+                    emDirectionPaired2 = 1;
+                    emOppositeDirection2 = 10;
                 }
-                if (emDirections[emDirectionsIndex] == 1)
+                else if (emCheckIndex == 1)
                 {
-                    if (((int)(emDirections[emDirectionPaired]) == 4) || ((int)(emDirections[emDirectionPaired2]) == 4))
-                        enterMapDirections[emDirectionsIndex] = ((int)(2));
+                    emDirectionPaired = 0;
+                    emOppositeDirection = 1;
+                    emDirectionPaired2 = 2;
+                    emOppositeDirection2 = 100;
+                }
+                else if (emCheckIndex == 2)
+                {
+                    emDirectionPaired = 1;
+                    emOppositeDirection = 10;
+                    emDirectionPaired2 = 3;
+                    emOppositeDirection2 = 1000;
+                }
+                else if (emCheckIndex == 3)
+                {
+                    emDirectionPaired = 2;
+                    emOppositeDirection = 100;
+                    emDirectionPaired2 = 4;
+                    emOppositeDirection2 = 10000;
+                }
+                else if (emCheckIndex == 4)
+                {
+                    emDirectionPaired = 3;
+                    emOppositeDirection = 1000;
+                    emDirectionPaired2 = 5;
+                    emOppositeDirection2 = 100000;
+                }
+                else if (emCheckIndex == 5)
+                {
+                    emDirectionPaired = 4;
+                    emOppositeDirection = 10000;
+                    emDirectionPaired2 = 0;
+                    emOppositeDirection2 = 1;
+                }
+                if (emDirections[emCheckIndex] == 1)
+                {
+                    if ((emDirections[emDirectionPaired] == 4) || (emDirections[emDirectionPaired2] == 4))
+                        enterMapDirections[emCheckIndex] = 2;
                     continue;
                 }
 
-                if (emDirections[emDirectionsIndex] == 2)
-                    enterMapDirections[emDirectionsIndex] = ((int)(2));
+                if (emDirections[emCheckIndex] == 2)
+                    enterMapDirections[emCheckIndex] = 2;
             }
 
-            eMCptDirectionsCorrectionCheck = ((int)(enterMapDirections[5] + enterMapDirections[4] * 10 + enterMapDirections[3] * 100 + enterMapDirections[2] * 1000 + enterMapDirections[1] * 10000 + enterMapDirections[0] * 100000));
-            this.map[mapIndex] = ((int)(eMCptDirectionsCorrectionCheck));
+            eMCptDirectionsCorrectionCheck = enterMapDirections[5] + enterMapDirections[4] * 10 + enterMapDirections[3] * 100 + enterMapDirections[2] * 1000 + enterMapDirections[1] * 10000 + enterMapDirections[0] * 100000;
+            this.map[mapIndex] = eMCptDirectionsCorrectionCheck;
         }
 
         mapIndex = 0;
         for (mapIndex = 0;
 mapIndex < UnityScript.Lang.Extensions.get_length(this.mapHexTexture);
- mapIndex = ((int)(mapIndex + 1)))
+ mapIndex = mapIndex + 1)
         {
             this.mapHexTexture[mapIndex] = 1;
-            int mapHexValue = ((int)(this.map[mapIndex]));
+            int mapHexValue = this.map[mapIndex];
             switch (mapHexValue)
             {
                 case 111111:
@@ -723,22 +695,22 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.mapHexTexture);
                     break;
                 case 444242: case 442442: case 424442: case 442424: case 424424:
                 case 244424: case 424244: case 244244: case 242444: case 224444:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 200));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 200;
                     break;
                 case 422444:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 220));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 220;
                     break;
                 case 442244:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 240));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 240;
                     break;
                 case 444224:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 260));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 260;
                     break;
                 case 444422:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 280));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 280;
                     break;
                 case 244442:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 300));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 300;
                     break;
                 case 444122: case 441422: case 414422: case 144422: case 441242:
                 case 414242: case 144242: case 442412: case 442142: case 412442:
@@ -751,25 +723,25 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.mapHexTexture);
                 case 244241: case 244214: case 241244: case 214244: case 422441:
                 case 422414: case 422144: case 122444: case 242441: case 242414:
                 case 242144: case 224441: case 224414: case 224144: case 221444:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 320));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 320;
                     break;
                 case 212444:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 340));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 340;
                     break;
                 case 421244:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 360));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 360;
                     break;
                 case 442124:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 380));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 380;
                     break;
                 case 444212:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 400));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 400;
                     break;
                 case 244421:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 420));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 420;
                     break;
                 case 211244:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 440));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 440;
                     break;
                 case 441122: case 414122: case 144122: case 411422: case 141422:
                 case 114422: case 441212: case 414212: case 144212: case 411242:
@@ -788,22 +760,22 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.mapHexTexture);
                 case 122414: case 122144: case 242411: case 242141: case 212441:
                 case 242114: case 212414: case 212144: case 224411: case 224141:
                 case 221441: case 224114: case 221414: case 221144:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 450));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 450;
                     break;
                 case 421124:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 460));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 460;
                     break;
                 case 442112:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 480));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 480;
                     break;
                 case 244211:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 500));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 500;
                     break;
                 case 124421:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 520));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 520;
                     break;
                 case 112442:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 540));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 540;
                     break;
                 case 111422: case 114122: case 141122: case 411122: case 114212:
                 case 141212: case 411212: case 112142: case 112412: case 142112:
@@ -816,41 +788,41 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.mapHexTexture);
                 case 211214: case 211241: case 214211: case 241211: case 122114:
                 case 122141: case 122411: case 422111: case 212114: case 212141:
                 case 212411: case 221114: case 221141: case 221411: case 224111:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 560));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 560;
                     break;
                 case 242111:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 580));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 580;
                     break;
                 case 124211:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 600));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 600;
                     break;
                 case 112421:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 620));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 620;
                     break;
                 case 111242:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 640));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 640;
                     break;
                 case 211124:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 660));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 660;
                     break;
                 case 111212: case 112112: case 121112: case 112121: case 121121:
                 case 211121: case 121211: case 211211: case 212111: case 221111:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 680));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 680;
                     break;
                 case 122111:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 700));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 700;
                     break;
                 case 112211:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 720));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 720;
                     break;
                 case 111221:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 740));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 740;
                     break;
                 case 111122:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 760));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 760;
                     break;
                 case 211112:
-                    this.mapHexTexture[mapIndex] = ((int)(this.mapModel[mapIndex] + 780));
+                    this.mapHexTexture[mapIndex] = this.mapModel[mapIndex] + 780;
                     break;
             }
         }
@@ -863,44 +835,43 @@ mapIndex < UnityScript.Lang.Extensions.get_length(this.mapHexTexture);
         int ligneLongueur = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(longueurLigne);
         int lignesMax = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(nombreLignesMax);
         UnityEngine.GUI.color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, ((int)(UnityEngine.Screen.width)), ((int)(UnityEngine.Screen.height))), this.fondCarte);
+        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), this.fondCarte);
         int carteX = 0;
         int carteY = 0;
-        int carteY2 = 0;
-        int comp = ((int)(UnityScript.Lang.UnityBuiltins.parseInt(255 / taille)));
+        int comp = UnityScript.Lang.UnityBuiltins.parseInt(255 / taille);
         int mapDisplayed = 0;
         for (int affligne = 0;
 ((affligne * 30) + caseHG) < UnityScript.Lang.Extensions.get_length(this.map) && affligne < lignesMax;
- affligne = ((int)(affligne + 1)))
+ affligne = affligne + 1)
         {
             for (int affcase = 0;
 affcase < ligneLongueur && (caseHG + (affligne * 30) + affcase) < UnityScript.Lang.Extensions.get_length(this.map);
- affcase = ((int)(affcase + 1)))
+ affcase = affcase + 1)
             {
-                mapDisplayed = ((int)((int)(caseHG + (affligne * 30) + affcase)));
-                carteX = ((int)(affcase * 239));
-                carteY = ((int)(affligne * 250));
-                if (((int)(mapDisplayed % 2)) > 0)
-                    carteY = ((int)(((int)(((int)(carteY + UnityScript.Lang.UnityBuiltins.parseInt(comp / 2))) + 1))));
+                mapDisplayed = caseHG + (affligne * 30) + affcase;
+                carteX = affcase * 239;
+                carteY = affligne * 250;
+                if ((mapDisplayed % 2) > 0)
+                    carteY = (carteY + UnityScript.Lang.UnityBuiltins.parseInt(comp / 2)) + 1;
                 if (taille == 1)
                 {
-                    if (((int)(this.echoTrace)) == 0)
-                        UnityEngine.MonoBehaviour.print("Affichage de la texture : " + ((int)(affligne)) + " / " + ((int)(this.mapHexTexture[mapDisplayed])) + "...");
+                    if (this.echoTrace == 0)
+                        UnityEngine.MonoBehaviour.print("Affichage de la texture : " + affligne + " / " + this.mapHexTexture[mapDisplayed] + "...");
                     if ((this.mapHexTexture[mapDisplayed] >= 1 && this.mapHexTexture[mapDisplayed] <= 10) || this.mapHexTexture[mapDisplayed] == 41)
                     {
                     }
                     else
                         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(carteX, carteY, 320, 255), this.imageHex_320[this.mapHexTexture[mapDisplayed]]);
-                    if (((int)(this.gameHexGrid)) > 0)
+                    if (this.gameHexGrid > 0)
                     {
                         UnityEngine.GUI.color = new UnityEngine.Color(1f, 1f, 1f, 1f);
                         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(carteX, carteY, 320, 255), this.hexGrid_320);
                     }
 
-                    if (((int)(this.gameHexNumber)) > 0)
+                    if (this.gameHexNumber > 0)
                     {
                         UnityEngine.GUI.color = new UnityEngine.Color(0f, 0f, 0f, 1f);
-                        UnityEngine.GUI.Label(new UnityEngine.Rect(((int)(carteX + 130)), ((int)(carteY + 195)), 120, 70), "   Tex. " + ((int)(this.mapHexTexture[mapDisplayed])) + "\n   -" + ((int)(this.map[mapDisplayed])) + "-" + "\nHex " + ((int)(mapDisplayed)));
+                        UnityEngine.GUI.Label(new UnityEngine.Rect(carteX + 130, carteY + 195, 120, 70), "   Tex. " + this.mapHexTexture[mapDisplayed] + "\n   -" + this.map[mapDisplayed] + "-" + "\nHex " + mapDisplayed);
                         UnityEngine.GUI.color = new UnityEngine.Color(1f, 1f, 1f, 1f);
                     }
                 }
@@ -910,24 +881,24 @@ affcase < ligneLongueur && (caseHG + (affligne * 30) + affcase) < UnityScript.La
 
         }
 
-        if (((int)(this.gameHexGrid)) > 0)
+        if (this.gameHexGrid > 0)
         {
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(20, ((int)(UnityEngine.Screen.height - 50)), 120, 30), "Hide Grid"))
-                this.gameHexGrid = ((int)(0));
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(20, UnityEngine.Screen.height - 50, 120, 30), "Hide Grid"))
+                this.gameHexGrid = 0;
         }
-        else if (UnityEngine.GUI.Button(new UnityEngine.Rect(20, ((int)(UnityEngine.Screen.height - 50)), 120, 30), "Show Grid"))
+        else if (UnityEngine.GUI.Button(new UnityEngine.Rect(20, UnityEngine.Screen.height - 50, 120, 30), "Show Grid"))
         {
-            this.gameHexGrid = ((int)(1));
+            this.gameHexGrid = 1;
         }
 
-        if (((int)(this.gameHexNumber)) > 0)
+        if (this.gameHexNumber > 0)
         {
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(160, ((int)(UnityEngine.Screen.height - 50)), 120, 30), "Hide Hex Number"))
-                this.gameHexNumber = ((int)(0));
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(160, UnityEngine.Screen.height - 50, 120, 30), "Hide Hex Number"))
+                this.gameHexNumber = 0;
         }
-        else if (UnityEngine.GUI.Button(new UnityEngine.Rect(160, ((int)(UnityEngine.Screen.height - 50)), 120, 30), "Show Hex Number"))
+        else if (UnityEngine.GUI.Button(new UnityEngine.Rect(160, UnityEngine.Screen.height - 50, 120, 30), "Show Hex Number"))
         {
-            this.gameHexNumber = ((int)(1));
+            this.gameHexNumber = 1;
         }
 
     }
@@ -935,22 +906,21 @@ affcase < ligneLongueur && (caseHG + (affligne * 30) + affcase) < UnityScript.La
     public virtual void OnGUI()
     {
         UnityEngine.GUI.color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-        if (((int)(this.gameStep)) == 0)
+        if (this.gameStep == 0)
         {
-            this.gameStep = ((int)(1));
-            this.settingMapNbCols = ((int)(UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Screen.width / 243)));
-            this.settingMapNbLines = ((int)(UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Screen.height / 255)));
+            this.gameStep = 1;
+            this.settingMapNbCols = UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Screen.width / 243);
+            this.settingMapNbLines = UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Screen.height / 255);
         }
-        else if (((int)(this.gameStep)) == 1)
+        else if (this.gameStep == 1)
         {
             this.engineGenerateMap();
-            this.gameStep = ((int)(2));
+            this.gameStep = 2;
         }
-        else if (((int)(this.gameStep)) == 2)
+        else if (this.gameStep == 2)
         {
             this.afficheMap(this.settingMapStart, this.settingMapSize, this.settingMapNbCols, this.settingMapNbLines);
-            this.echoTrace = ((int)(1));
-            int inputModifier = ((int)(0));
+            this.echoTrace = 1;
             if (this.keyTimer > this.keyTimerLimit)
             {
                 this.keyTimer = 0;
@@ -963,29 +933,29 @@ affcase < ligneLongueur && (caseHG + (affligne * 30) + affcase) < UnityScript.La
             {
                 if (UnityEngine.Event.current.Equals(UnityEngine.Event.KeyboardEvent("right")))
                 {
-                    if (((int)(((int)(this.settingMapStart % 30)) + 1)) < 30)
-                        this.settingMapStart = ((int)(this.settingMapStart + 1));
+                    if (((this.settingMapStart % 30) + 1) < 30)
+                        this.settingMapStart = this.settingMapStart + 1;
                     this.keyTimer = this.keyTimer + UnityEngine.Time.deltaTime;
                 }
 
                 if (UnityEngine.Event.current.Equals(UnityEngine.Event.KeyboardEvent("left")))
                 {
-                    if (((int)(((int)(this.settingMapStart % 30)) - 1)) > 0)
-                        this.settingMapStart = ((int)(this.settingMapStart - 1));
+                    if (((this.settingMapStart % 30) - 1) > 0)
+                        this.settingMapStart = this.settingMapStart - 1;
                     this.keyTimer = this.keyTimer + UnityEngine.Time.deltaTime;
                 }
 
                 if (UnityEngine.Event.current.Equals(UnityEngine.Event.KeyboardEvent("up")))
                 {
-                    if (((int)(this.settingMapStart - 30)) >= 0)
-                        this.settingMapStart = ((int)(this.settingMapStart - 30));
+                    if ((this.settingMapStart - 30) >= 0)
+                        this.settingMapStart = this.settingMapStart - 30;
                     this.keyTimer = this.keyTimer + UnityEngine.Time.deltaTime;
                 }
 
                 if (UnityEngine.Event.current.Equals(UnityEngine.Event.KeyboardEvent("down")))
                 {
-                    if (((int)(this.settingMapStart + 30)) < 870)
-                        this.settingMapStart = ((int)(this.settingMapStart + 30));
+                    if ((this.settingMapStart + 30) < 870)
+                        this.settingMapStart = this.settingMapStart + 30;
                     this.keyTimer = this.keyTimer + UnityEngine.Time.deltaTime;
                 }
 
