@@ -222,7 +222,7 @@ public class GameMenu : MonoBehaviour
 
 	public virtual void LanceChargementLR(object calqueDestination, object indice)
 	{
-		string localUrl = (string) TabDUrl[RuntimeServices.UnboxInt32(indice)];
+		string localUrl = TabDUrl[RuntimeServices.UnboxInt32(indice)];
 		if (localUrl != string.Empty)
 		{
 			TabDLinks[RuntimeServices.UnboxInt32(indice)] = new WWW(monCheminBase + localUrl);
@@ -265,7 +265,7 @@ public class GameMenu : MonoBehaviour
 			debutChemin = debutChemin + "/../";
 		monCheminApplication = debutChemin;
 		monCheminBase = monCheminApplication + dossierChemin;
-		UnityEngine.MonoBehaviour.print((object) ("Chargement dynamique du leader " + indiceLeader + "..."));
+		UnityEngine.MonoBehaviour.print("Chargement dynamique du leader " + indiceLeader + "...");
 		TabDUrl[RuntimeServices.UnboxInt32(indiceLeader)] = (string) RuntimeServices.Coerce(("Champions/mage_" + indiceLeader) + "_1920.png", typeof(string));
 		imagesLeader[RuntimeServices.UnboxInt32(indiceLeader)] = new Texture2D(2048, 2048, TextureFormat.RGB24, false);
 		LanceChargementLR(imagesLeader[RuntimeServices.UnboxInt32(indiceLeader)], indiceLeader);
@@ -297,7 +297,7 @@ public class GameMenu : MonoBehaviour
 
 	public virtual void initialisation()
 	{
-		UnityEngine.MonoBehaviour.print((object) "Game Menu : initialisation");
+		UnityEngine.MonoBehaviour.print("Game Menu : initialisation");
 		styleTexteTitreMoyen = new GUIStyle(GUI.skin.label);
 		styleTexteTitre = new GUIStyle(GUI.skin.label);
 		styleTexteSousTitre = new GUIStyle(GUI.skin.label);
@@ -362,12 +362,12 @@ public class GameMenu : MonoBehaviour
 		{
 			if (tableauKeys[index] == 1)
 			{
-				GUI.color = new Color(0f, 0f, 0f, (float) RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
-				GUI.DrawTexture(new Rect(checked((float) (keysX + 2)), checked((float) (keysY + 2)), checked((float) imageKeys[index].width), checked((float) imageKeys[index].height)), imageKeys[index]);
-				GUI.Label(new Rect(checked((float) (keysX + imageKeys[index].width + 20 + 2)), checked((float) (keysY - 4 + 2)), 400f, checked((float) (imageKeys[index].height + 10))), tableauKeysText[index], styleTexteMoyen);
-				GUI.color = new Color(1f, 1f, 1f, (float) RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
-				GUI.DrawTexture(new Rect(checked((float) keysX), checked((float) keysY), checked((float) imageKeys[index].width), checked((float) imageKeys[index].height)), imageKeys[index]);
-				GUI.Label(new Rect(checked((float) (keysX + imageKeys[index].width + 20)), checked((float) (keysY - 4)), 400f, checked((float) (imageKeys[index].height + 10))), tableauKeysText[index], styleTexteMoyen);
+				GUI.color = new Color(0f, 0f, 0f, RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
+				GUI.DrawTexture(new Rect(checked(keysX + 2), checked(keysY + 2), imageKeys[index].width, imageKeys[index].height), imageKeys[index]);
+				GUI.Label(new Rect(checked(keysX + imageKeys[index].width + 20 + 2), checked(keysY - 4 + 2), 400f, checked(imageKeys[index].height + 10)), tableauKeysText[index], styleTexteMoyen);
+				GUI.color = new Color(1f, 1f, 1f, RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
+				GUI.DrawTexture(new Rect(keysX, keysY, imageKeys[index].width, imageKeys[index].height), imageKeys[index]);
+				GUI.Label(new Rect(checked(keysX + imageKeys[index].width + 20), checked(keysY - 4), 400f, checked(imageKeys[index].height + 10)), tableauKeysText[index], styleTexteMoyen);
 				if (tableauKeysInversePosition > 0)
 					keysY = checked(keysY + decalageY);
 				else
@@ -375,10 +375,10 @@ public class GameMenu : MonoBehaviour
 			}
 			else if (tableauKeys[index] == 2)
 			{
-				GUI.color = new Color(0f, 0f, 0f, (float) RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
-				GUI.Label(new Rect(checked((float) (keysX + 2)), checked((float) (keysY - 4 + 2)), 400f, checked((float) (imageKeys[0].height + 10))), tableauKeysText[index], styleTexteMoyen);
-				GUI.color = new Color(1f, 1f, 1f, (float) RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
-				GUI.Label(new Rect(checked((float) keysX), checked((float) (keysY - 4)), 400f, checked((float) (imageKeys[0].height + 10))), tableauKeysText[index], styleTexteMoyen);
+				GUI.color = new Color(0f, 0f, 0f, RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
+				GUI.Label(new Rect(checked(keysX + 2), checked(keysY - 4 + 2), 400f, checked(imageKeys[0].height + 10)), tableauKeysText[index], styleTexteMoyen);
+				GUI.color = new Color(1f, 1f, 1f, RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
+				GUI.Label(new Rect(keysX, checked(keysY - 4), 400f, checked(imageKeys[0].height + 10)), tableauKeysText[index], styleTexteMoyen);
 				keysY = checked(keysY - decalageY);
 			}
 		}
@@ -432,13 +432,13 @@ public class GameMenu : MonoBehaviour
 				{
 					ecranScrollSpecialPositionX = 0;
 				}
-				GUI.DrawTexture(new Rect(checked((float) ecranScrollSpecialPositionX), checked((float) (UnityEngine.Screen.height / 2 + 180 + origineY + index * 60)), checked((float) ecranScrollSpecialBackground.width), checked((float) ecranScrollSpecialBackground.height)), ecranScrollSpecialBackground);
+				GUI.DrawTexture(new Rect(ecranScrollSpecialPositionX, checked(UnityEngine.Screen.height / 2 + 180 + origineY + index * 60), ecranScrollSpecialBackground.width, ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
 				if (Extensions.get_length(ecranScrollSpecialTab[index]) >= 42)
-					GUI.DrawTexture(new Rect(checked((float) ecranScrollSpecialPositionX), checked((float) (UnityEngine.Screen.height / 2 + origineY + 180 + index * 60 + (ecranScrollSpecialBackground.height - 20))), checked((float) ecranScrollSpecialBackground.width), checked((float) ecranScrollSpecialBackground.height)), ecranScrollSpecialBackground);
+					GUI.DrawTexture(new Rect(ecranScrollSpecialPositionX, checked(UnityEngine.Screen.height / 2 + origineY + 180 + index * 60 + (ecranScrollSpecialBackground.height - 20)), ecranScrollSpecialBackground.width, ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
 				if (Extensions.get_length(ecranScrollSpecialTab[index]) >= 84)
-					GUI.DrawTexture(new Rect(checked((float) ecranScrollSpecialPositionX), checked((float) (UnityEngine.Screen.height / 2 + origineY + 180 + index * 60 + (ecranScrollSpecialBackground.height - 20) + (ecranScrollSpecialBackground.height - 20))), checked((float) ecranScrollSpecialBackground.width), checked((float) ecranScrollSpecialBackground.height)), ecranScrollSpecialBackground);
+					GUI.DrawTexture(new Rect(ecranScrollSpecialPositionX, checked(UnityEngine.Screen.height / 2 + origineY + 180 + index * 60 + (ecranScrollSpecialBackground.height - 20) + (ecranScrollSpecialBackground.height - 20)), ecranScrollSpecialBackground.width, ecranScrollSpecialBackground.height), ecranScrollSpecialBackground);
 				GUI.color = new Color(0f, 0f, 0f, 1f);
-				GUI.Label(new Rect(checked((float) (ecranScrollSpecialPositionX + 20)), checked((float) (UnityEngine.Screen.height / 2 + origineY + 186 + index * 60)), checked((float) (ecranScrollSpecialBackground.width - 30)), checked((float) (ecranScrollSpecialBackground.height + 40))), string.Empty + ecranScrollSpecialTab[index], styleTextePetit);
+				GUI.Label(new Rect(checked(ecranScrollSpecialPositionX + 20), checked(UnityEngine.Screen.height / 2 + origineY + 186 + index * 60), checked(ecranScrollSpecialBackground.width - 30), checked(ecranScrollSpecialBackground.height + 40)), string.Empty + ecranScrollSpecialTab[index], styleTextePetit);
 			}
 		}
 	}
@@ -458,49 +458,49 @@ public class GameMenu : MonoBehaviour
 			buttonsYMargin = 70;
 		}
 		if (UnityEngine.Screen.width < 1600)
-			GUI.DrawTexture(new Rect(0, 0, checked((float) ecranMenu_1440.width), checked((float) ecranMenu_1440.height)), ecranMenu_1440);
+			GUI.DrawTexture(new Rect(0, 0, ecranMenu_1440.width, ecranMenu_1440.height), ecranMenu_1440);
 		else
-			GUI.DrawTexture(new Rect(0, 0, checked((float) ecranMenu_1920.width), checked((float) ecranMenu_1920.height)), ecranMenu_1920);
+			GUI.DrawTexture(new Rect(0, 0, ecranMenu_1920.width, ecranMenu_1920.height), ecranMenu_1920);
 		GUI.color = new Color(1f, 1f, 1f, 0.4f);
-		GUI.DrawTexture(new Rect(checked((float) (UnityEngine.Screen.width - 405)), 0, 405f, checked((float) UnityEngine.Screen.height)), fondNoir);
-		GUI.color = new Color(1f, 1f, 1f, (float) tableauAlpha[0] / 255f);
-		GUI.DrawTexture(new Rect(checked((float) (UnityEngine.Screen.width - (400 + ecranBarreVert.width))), 0f, checked((float) ecranBarreVert.width), checked((float) UnityEngine.Screen.height)), ecranBarreVert);
+		GUI.DrawTexture(new Rect(checked(UnityEngine.Screen.width - 405), 0, 405f, UnityEngine.Screen.height), fondNoir);
+		GUI.color = new Color(1f, 1f, 1f, tableauAlpha[0] / 255f);
+		GUI.DrawTexture(new Rect(checked(UnityEngine.Screen.width - (400 + ecranBarreVert.width)), 0f, ecranBarreVert.width, UnityEngine.Screen.height), ecranBarreVert);
 		if (gameFrenchActive > 0)
 		{
-			GUI.Label(new Rect(checked((float) (UnityEngine.Screen.width - 330)), checked((float) (buttonsY - 200)), 300f, 150f), "Sylvenia", styleTexteTitre);
-			GUI.color = new Color(0.35f, 0.35f, 0.35f, (float) tableauAlpha[0] / 255f);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) buttonsY), 300f, 40f), "Creer votre Champion", styleTexteBouton);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 2)), 300f, 40f), "Nouveau Tournoi", styleTexteBouton);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 3 + 200)), 300f, 40f), "Connexion au Serveur", styleTexteBouton);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 4 + 200)), 300f, 40f), "Coupe Cooperative", styleTexteBouton);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 5 + 200)), 300f, 40f), "Magasin des Arcanes", styleTexteBouton);
-			GUI.color = new Color(0.95f, 0.85f, 0.75f, (float) tableauAlpha[0] / 255f);
-			if (GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 4)), 300f, 40f), "Parchemin des Trophees", styleTexteBouton))
+			GUI.Label(new Rect(checked(UnityEngine.Screen.width - 330), checked(buttonsY - 200), 300f, 150f), "Sylvenia", styleTexteTitre);
+			GUI.color = new Color(0.35f, 0.35f, 0.35f, tableauAlpha[0] / 255f);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), buttonsY, 300f, 40f), "Creer votre Champion", styleTexteBouton);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 2), 300f, 40f), "Nouveau Tournoi", styleTexteBouton);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 3 + 200), 300f, 40f), "Connexion au Serveur", styleTexteBouton);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 4 + 200), 300f, 40f), "Coupe Cooperative", styleTexteBouton);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 5 + 200), 300f, 40f), "Magasin des Arcanes", styleTexteBouton);
+			GUI.color = new Color(0.95f, 0.85f, 0.75f, tableauAlpha[0] / 255f);
+			if (GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 4), 300f, 40f), "Parchemin des Trophees", styleTexteBouton))
 			{
 				menuStep = 1001;
 				sound_cardShuffle.Play();
 				chaineMessageTrophee = string.Empty;
 			}
-			if (GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 3)), 300f, 40f), "Entrer dans l'Arene", styleTexteBouton))
+			if (GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 3), 300f, 40f), "Entrer dans l'Arene", styleTexteBouton))
 				menuStep = 10;
 		}
 		else
 		{
-			GUI.Label(new Rect(checked((float) (UnityEngine.Screen.width - 330)), checked((float) (buttonsY - 200)), 300f, 150f), "Sylvenia", styleTexteTitre);
-			GUI.color = new Color(0.35f, 0.35f, 0.35f, (float) tableauAlpha[0] / 255f);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 0)), 300f, 40f), "Create your Champion", styleTexteBouton);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 2)), 300f, 40f), "New Tournament", styleTexteBouton);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 3 + 200)), 300f, 40f), "Connect to Server", styleTexteBouton);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 4 + 200)), 300f, 40f), "Cooperative League", styleTexteBouton);
-			GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 5 + 200)), 300f, 40f), "Visit the Arcane Store", styleTexteBouton);
-			GUI.color = new Color(0.95f, 0.85f, 0.75f, (float) tableauAlpha[0] / 255f);
-			if (GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 4)), 300f, 40f), "Trophy Scroll", styleTexteBouton))
+			GUI.Label(new Rect(checked(UnityEngine.Screen.width - 330), checked(buttonsY - 200), 300f, 150f), "Sylvenia", styleTexteTitre);
+			GUI.color = new Color(0.35f, 0.35f, 0.35f, tableauAlpha[0] / 255f);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 0), 300f, 40f), "Create your Champion", styleTexteBouton);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 2), 300f, 40f), "New Tournament", styleTexteBouton);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 3 + 200), 300f, 40f), "Connect to Server", styleTexteBouton);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 4 + 200), 300f, 40f), "Cooperative League", styleTexteBouton);
+			GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 5 + 200), 300f, 40f), "Visit the Arcane Store", styleTexteBouton);
+			GUI.color = new Color(0.95f, 0.85f, 0.75f, tableauAlpha[0] / 255f);
+			if (GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 4), 300f, 40f), "Trophy Scroll", styleTexteBouton))
 			{
 				menuStep = 1001;
 				sound_cardShuffle.Play();
 				chaineMessageTrophee = string.Empty;
 			}
-			if (GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width - 350)), checked((float) (buttonsY + buttonsYMargin * 3)), 300f, 40f), "Enter the Arena", styleTexteBouton))
+			if (GUI.Button(new Rect(checked(UnityEngine.Screen.width - 350), checked(buttonsY + buttonsYMargin * 3), 300f, 40f), "Enter the Arena", styleTexteBouton))
 				menuStep = 10;
 		}
 	}
@@ -620,20 +620,20 @@ public class GameMenu : MonoBehaviour
 		}
 		GUI.Label(new Rect(33f, 10f, 390f, 130f), leaderNom, styleTexteTitre);
 		GUI.Label(new Rect(33f, 155f, 390f, 130f), leaderLabel, styleTexte);
-		GUI.color = new Color(0.95f, 0.85f, 0.85f, (float) tableauAlpha[2] / 255f);
+		GUI.color = new Color(0.95f, 0.85f, 0.85f, tableauAlpha[2] / 255f);
 		GUI.Label(new Rect(33f, 260f, 390f, 300f), leaderDesc, styleTexteMoyen);
-		GUI.color = new Color(1f, 1f, 1f, (float) tableauAlpha[2] / 255f);
+		GUI.color = new Color(1f, 1f, 1f, tableauAlpha[2] / 255f);
 		GUI.Label(new Rect(33f, 520f, 390f, 300f), leaderPower, styleTexteMoyen);
 		afficheTableauKeys(tableauAlpha[2]);
 		if (!(chooseLeaderTimer >= chooseLeaderTimerLimit))
 		{
 			chooseLeaderTimer = checked(chooseLeaderTimer + UnityEngine.Time.deltaTime);
-			GUI.color = new Color(1f, 1f, 1f, (float) tableauAlpha[2] / 255f);
-			GUI.DrawTexture(new Rect(0f, checked((float) (UnityEngine.Screen.height - ecranChargementBas.height)), checked((float) ecranChargementBas.width), checked((float) ecranChargementBas.height)), ecranChargementBas);
+			GUI.color = new Color(1f, 1f, 1f, tableauAlpha[2] / 255f);
+			GUI.DrawTexture(new Rect(0f, checked(UnityEngine.Screen.height - ecranChargementBas.height), ecranChargementBas.width, ecranChargementBas.height), ecranChargementBas);
 			if (gameFrenchActive > 0)
-				GUI.Label(new Rect(checked((float) (UnityEngine.Screen.width / 2 - 300)), checked((float) (UnityEngine.Screen.height - 80)), 600f, 60f), "Choisissez votre Champion !", styleTexte);
+				GUI.Label(new Rect(checked(UnityEngine.Screen.width / 2 - 300), checked(UnityEngine.Screen.height - 80), 600f, 60f), "Choisissez votre Champion !", styleTexte);
 			else
-				GUI.Label(new Rect(checked((float) (UnityEngine.Screen.width / 2 - 300)), checked((float) (UnityEngine.Screen.height - 80)), 600f, 60f), "Please Choose your Champion", styleTexte);
+				GUI.Label(new Rect(checked(UnityEngine.Screen.width / 2 - 300), checked(UnityEngine.Screen.height - 80), 600f, 60f), "Please Choose your Champion", styleTexte);
 		}
 	}
 
@@ -646,20 +646,20 @@ public class GameMenu : MonoBehaviour
 		if (gameSpellbookActive > 0)
 		{
 			GUI.color = new Color(1f, 1f, 1f, 0.7f);
-			GUI.DrawTexture(new Rect(0f, 0f, checked((float) UnityEngine.Screen.width), checked((float) UnityEngine.Screen.height)), fondNoir);
+			GUI.DrawTexture(new Rect(0f, 0f, UnityEngine.Screen.width, UnityEngine.Screen.height), fondNoir);
 			int spellbookPosX = checked(UnityEngine.Screen.width / 2 - imageSpellbook.width / 2);
 			int spellbookPosY = checked(UnityEngine.Screen.height / 2 - imageSpellbook.height / 2);
 			GUI.color = new Color(1f, 1f, 1f, 1f);
-			GUI.DrawTexture(new Rect(checked((float) spellbookPosX), checked((float) spellbookPosY), checked((float) imageSpellbook.width), checked((float) imageSpellbook.height)), imageSpellbook);
+			GUI.DrawTexture(new Rect(spellbookPosX, spellbookPosY, imageSpellbook.width, imageSpellbook.height), imageSpellbook);
 			int listeArrayLimit;
 			if (playerLeader == 1)
 			{
-				GUI.DrawTexture(new Rect(checked((float) (spellbookPosX + 43)), checked((float) (spellbookPosY + 6)), checked((float) imagesSpellbook1[gameSpellbookPage].width), checked((float) imagesSpellbook1[gameSpellbookPage].height)), imagesSpellbook1[gameSpellbookPage]);
+				GUI.DrawTexture(new Rect(checked(spellbookPosX + 43), checked(spellbookPosY + 6), imagesSpellbook1[gameSpellbookPage].width, imagesSpellbook1[gameSpellbookPage].height), imagesSpellbook1[gameSpellbookPage]);
 				listeArrayLimit = Extensions.get_length(imagesSpellbook1);
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect(checked((float) (spellbookPosX + 235 - imagesSpellbook2[gameSpellbookPage].width / 2)), checked((float) (spellbookPosY + 260 - imagesSpellbook2[gameSpellbookPage].height / 2)), checked((float) imagesSpellbook2[gameSpellbookPage].width), checked((float) imagesSpellbook2[gameSpellbookPage].height)), imagesSpellbook2[gameSpellbookPage]);
+				GUI.DrawTexture(new Rect(checked(spellbookPosX + 235 - imagesSpellbook2[gameSpellbookPage].width / 2), checked(spellbookPosY + 260 - imagesSpellbook2[gameSpellbookPage].height / 2), imagesSpellbook2[gameSpellbookPage].width, imagesSpellbook2[gameSpellbookPage].height), imagesSpellbook2[gameSpellbookPage]);
 				listeArrayLimit = Extensions.get_length(imagesSpellbook2);
 			}
 			engineDisplaySpellbook(playerLeader, gameSpellbookPage);
@@ -690,11 +690,11 @@ public class GameMenu : MonoBehaviour
 				sound_bookClose.Play();
 			}
 			GUI.color = new Color(1f, 1f, 1f, 1f);
-			GUI.DrawTexture(new Rect(0f, checked((float) (UnityEngine.Screen.height - ecranChargementBas.height)), checked((float) ecranChargementBas.width), checked((float) ecranChargementBas.height)), ecranChargementBas);
+			GUI.DrawTexture(new Rect(0f, checked(UnityEngine.Screen.height - ecranChargementBas.height), ecranChargementBas.width, ecranChargementBas.height), ecranChargementBas);
 			if (gameFrenchActive > 0)
-				GUI.Label(new Rect(40f, checked((float) (UnityEngine.Screen.height - 90)), 980f, 80f), "Utilisez les fleches gauche et droite pour changer de page.\nAppuyez sur Espace pour valider votre choix, ou Echap ou S pour fermer le livre.", styleTexteMoyen);
+				GUI.Label(new Rect(40f, checked(UnityEngine.Screen.height - 90), 980f, 80f), "Utilisez les fleches gauche et droite pour changer de page.\nAppuyez sur Espace pour valider votre choix, ou Echap ou S pour fermer le livre.", styleTexteMoyen);
 			else
-				GUI.Label(new Rect(40f, checked((float) (UnityEngine.Screen.height - 90)), 980f, 80f), "Use the left and right arrow keys to turn pages.\nUse the spacebar to cast a spell, or press Escape or S to close the book.", styleTexteMoyen);
+				GUI.Label(new Rect(40f, checked(UnityEngine.Screen.height - 90), 980f, 80f), "Use the left and right arrow keys to turn pages.\nUse the spacebar to cast a spell, or press Escape or S to close the book.", styleTexteMoyen);
 		}
 	}
 
@@ -793,23 +793,23 @@ public class GameMenu : MonoBehaviour
 			}
 		}
 		GUI.color = new Color(0.36862746f, 0.18039216f, 0f, 1f);
-		GUI.Label(new Rect(checked((float) (spellbookPosX + 530)), checked((float) (spellbookPosY + 65)), 295f, 120f), powerName, styleTexte);
+		GUI.Label(new Rect(checked(spellbookPosX + 530), checked(spellbookPosY + 65), 295f, 120f), powerName, styleTexte);
 		GUI.color = new Color(0.44705883f, 0.25882354f, 0f, 1f);
 		if (Extensions.get_length(powerName) > 15)
 		{
-			GUI.Label(new Rect(checked((float) (spellbookPosX + 530)), checked((float) (spellbookPosY + 175)), 295f, 90f), powerLabel, styleTextePetit);
+			GUI.Label(new Rect(checked(spellbookPosX + 530), checked(spellbookPosY + 175), 295f, 90f), powerLabel, styleTextePetit);
 			GUI.color = new Color(0f, 0f, 0f, 1f);
-			GUI.Label(new Rect(checked((float) (spellbookPosX + 530)), checked((float) (spellbookPosY + 205)), 285f, 180f), powerDesc, styleTextePetit);
+			GUI.Label(new Rect(checked(spellbookPosX + 530), checked(spellbookPosY + 205), 285f, 180f), powerDesc, styleTextePetit);
 			GUI.color = new Color(0.5f, 0.2f, 0.1f, 1f);
-			GUI.Label(new Rect(checked((float) (spellbookPosX + 530)), checked((float) (spellbookPosY + 385)), 285f, 180f), powerAdvice, styleTextePetit);
+			GUI.Label(new Rect(checked(spellbookPosX + 530), checked(spellbookPosY + 385), 285f, 180f), powerAdvice, styleTextePetit);
 		}
 		else
 		{
-			GUI.Label(new Rect(checked((float) (spellbookPosX + 530)), checked((float) (spellbookPosY + 125)), 295f, 90f), powerLabel, styleTextePetit);
+			GUI.Label(new Rect(checked(spellbookPosX + 530), checked(spellbookPosY + 125), 295f, 90f), powerLabel, styleTextePetit);
 			GUI.color = new Color(0f, 0f, 0f, 1f);
-			GUI.Label(new Rect(checked((float) (spellbookPosX + 530)), checked((float) (spellbookPosY + 190)), 285f, 180f), powerDesc, styleTextePetit);
+			GUI.Label(new Rect(checked(spellbookPosX + 530), checked(spellbookPosY + 190), 285f, 180f), powerDesc, styleTextePetit);
 			GUI.color = new Color(0.5f, 0.2f, 0.1f, 1f);
-			GUI.Label(new Rect(checked((float) (spellbookPosX + 530)), checked((float) (spellbookPosY + 380)), 285f, 180f), powerAdvice, styleTextePetit);
+			GUI.Label(new Rect(checked(spellbookPosX + 530), checked(spellbookPosY + 380), 285f, 180f), powerAdvice, styleTextePetit);
 		}
 	}
 
@@ -860,7 +860,7 @@ public class GameMenu : MonoBehaviour
 		Vector3 souris = UnityEngine.Input.mousePosition;
 		xSouris = checked((int) souris.x);
 		ySouris = checked((int) (UnityEngine.Screen.height - souris.y));
-		Rect drawPos = new Rect(souris.x, UnityEngine.Screen.height - souris.y, checked((float) cursorImage.width), checked((float) cursorImage.height));
+		Rect drawPos = new Rect(souris.x, UnityEngine.Screen.height - souris.y, cursorImage.width, cursorImage.height);
 		if (UnityEngine.Screen.width < 1920)
 		{
 			xSouris = checked(xSouris * 1920) / UnityEngine.Screen.width;
@@ -885,7 +885,7 @@ public class GameMenu : MonoBehaviour
 				{
 					afficheTableauKeys(tableauAlpha[96]);
 					menuStep = 1002;
-					UnityEngine.MonoBehaviour.print((object) "passage au menuStep 1002...");
+					UnityEngine.MonoBehaviour.print("passage au menuStep 1002...");
 				}
 				else
 				{
@@ -899,16 +899,16 @@ public class GameMenu : MonoBehaviour
 			break;
 		case 1001:
 			afficheEcranMenu();
-			GUI.DrawTexture(new Rect(checked((float) (UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 - 80)), checked((float) (UnityEngine.Screen.height / 2 - ecranTrophee.height / 2 - 60)), checked((float) ecranTrophee.width), checked((float) ecranTrophee.height)), ecranTrophee);
+			GUI.DrawTexture(new Rect(checked(UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 - 80), checked(UnityEngine.Screen.height / 2 - ecranTrophee.height / 2 - 60), ecranTrophee.width, ecranTrophee.height), ecranTrophee);
 			GUI.color = new Color(0.3137255f, 0.22745098f, 0f, 1f);
 			for (int mx = 0; mx < 8; mx = checked(mx + 1))
 			{
 				for (int my = 0; my < 6; my = checked(my + 1))
 				{
 					GUI.color = new Color(0.3137255f, 0.22745098f, 0f, 1f);
-					GUI.Label(new Rect(checked((float) (UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 + 130 + mx * 86 - 80)), checked((float) (UnityEngine.Screen.height / 2 - ecranTrophee.height / 2 + 85 + my * 100)), 80f, 90f), " - ", styleTexte);
+					GUI.Label(new Rect(checked(UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 + 130 + mx * 86 - 80), checked(UnityEngine.Screen.height / 2 - ecranTrophee.height / 2 + 85 + my * 100), 80f, 90f), " - ", styleTexte);
 					GUI.color = new Color(1f, 1f, 1f, 0f);
-					if (GUI.Button(new Rect(checked((float) (UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 + 130 + mx * 86 - 80)), checked((float) (UnityEngine.Screen.height / 2 - ecranTrophee.height / 2 + 85 + my * 100)), 80f, 90f), string.Empty))
+					if (GUI.Button(new Rect(checked(UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 + 130 + mx * 86 - 80), checked(UnityEngine.Screen.height / 2 - ecranTrophee.height / 2 + 85 + my * 100), 80f, 90f), string.Empty))
 					{
 						sound_clickMinor.Play();
 						chaineMessageTrophee = determineMessageTrophee(mx, my);
@@ -917,15 +917,15 @@ public class GameMenu : MonoBehaviour
 			}
 			GUI.color = new Color(0.3137255f, 0.22745098f, 0f, 1f);
 			if (gameFrenchActive > 0)
-				GUI.Label(new Rect(checked((float) (340 + UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 - 80)), checked((float) (675 + UnityEngine.Screen.height / 2 - ecranTrophee.height / 2)), 280f, 120f), "Les Trophees procurent des points de promotion pour votre Champion Multijoueur.\n\nVous avez actuellement " + trophyPoints + " points de Trophee.\nCliquez sur un emplacement de Trophee pour en apprendre plus � son sujet !", styleTextePetit);
+				GUI.Label(new Rect(checked(340 + UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 - 80), checked(675 + UnityEngine.Screen.height / 2 - ecranTrophee.height / 2), 280f, 120f), "Les Trophees procurent des points de promotion pour votre Champion Multijoueur.\n\nVous avez actuellement " + trophyPoints + " points de Trophee.\nCliquez sur un emplacement de Trophee pour en apprendre plus � son sujet !", styleTextePetit);
 			else
-				GUI.Label(new Rect(checked((float) (340 + UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 - 80)), checked((float) (675 + UnityEngine.Screen.height / 2 - ecranTrophee.height / 2)), 280f, 120f), "Trophies unlock more creation points for your Multiplayer Champion.\n\nYou currently have " + trophyPoints + " trophy points.\nClick on a Trophy slot to learn more.", styleTextePetit);
+				GUI.Label(new Rect(checked(340 + UnityEngine.Screen.width / 2 - ecranTrophee.width / 2 - 80), checked(675 + UnityEngine.Screen.height / 2 - ecranTrophee.height / 2), 280f, 120f), "Trophies unlock more creation points for your Multiplayer Champion.\n\nYou currently have " + trophyPoints + " trophy points.\nClick on a Trophy slot to learn more.", styleTextePetit);
 			if (chaineMessageTrophee != string.Empty)
 			{
 				GUI.color = new Color(0f, 0f, 0f, 1f);
-				GUI.DrawTexture(new Rect(0f, checked((float) (UnityEngine.Screen.height - 60)), checked((float) UnityEngine.Screen.width), 60f), fondNoir);
+				GUI.DrawTexture(new Rect(0f, checked(UnityEngine.Screen.height - 60), UnityEngine.Screen.width, 60f), fondNoir);
 				GUI.color = new Color(1f, 1f, 1f, 1f);
-				GUI.Label(new Rect(10f, checked((float) (UnityEngine.Screen.height - 55)), checked((float) (UnityEngine.Screen.width - 20)), 50f), string.Empty + chaineMessageTrophee, styleTexteMoyen);
+				GUI.Label(new Rect(10f, checked(UnityEngine.Screen.height - 55), checked(UnityEngine.Screen.width - 20), 50f), string.Empty + chaineMessageTrophee, styleTexteMoyen);
 			}
 			if (UnityEngine.Event.current.Equals(Event.KeyboardEvent("escape")))
 				menuStep = 1;
@@ -996,9 +996,9 @@ public class GameMenu : MonoBehaviour
 			break;
 		case 13:
 			PlayerPrefs.SetInt("PlayerLeader", playerLeader);
-			GUI.DrawTexture(new Rect(0f, 0f, checked((float) UnityEngine.Screen.width), checked((float) UnityEngine.Screen.height)), fondNoir);
+			GUI.DrawTexture(new Rect(0f, 0f, UnityEngine.Screen.width, UnityEngine.Screen.height), fondNoir);
 			GUI.color = new Color(1f, 1f, 1f, 1f);
-			GUI.Label(new Rect(checked((float) (UnityEngine.Screen.width / 2 - 300)), checked((float) (UnityEngine.Screen.height / 2 - 150)), 600f, 300f), "Loading Arena...", styleTexteGrandCentre);
+			GUI.Label(new Rect(checked(UnityEngine.Screen.width / 2 - 300), checked(UnityEngine.Screen.height / 2 - 150), 600f, 300f), "Loading Arena...", styleTexteGrandCentre);
 			if (gameLoadingLevel == 0)
 			{
 				gameLoadingLevel = 1;
@@ -1445,7 +1445,7 @@ public class GameMenu : MonoBehaviour
 			}
 			else
 			{
-				GUI.color = new Color(1f, 1f, 1f, (float) tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f / 255f);
+				GUI.color = new Color(1f, 1f, 1f, tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f / 255f);
 				tableauAlpha[RuntimeServices.UnboxInt32(indice)] = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f, RuntimeServices.InvokeBinaryOperator("op_Multiply", tableauIncrementAlpha * 2f, vitesse)));
 				if (!(tableauAlpha[RuntimeServices.UnboxInt32(indice)] >= 255f))
 					apparitionAlphaReturn = 0;
@@ -1455,7 +1455,7 @@ public class GameMenu : MonoBehaviour
 		}
 		else
 		{
-			GUI.color = new Color(1f, 1f, 1f, (float) tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f / 255f);
+			GUI.color = new Color(1f, 1f, 1f, tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f / 255f);
 			if (!(tableauAlpha[RuntimeServices.UnboxInt32(indice)] >= 255f))
 				apparitionAlphaReturn = 0;
 			else
@@ -1478,7 +1478,7 @@ public class GameMenu : MonoBehaviour
 			}
 			else
 			{
-				GUI.color = new Color(1f, 1f, 1f, (float) tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f / 255f);
+				GUI.color = new Color(1f, 1f, 1f, tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f / 255f);
 				tableauAlpha[RuntimeServices.UnboxInt32(indice)] = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f, RuntimeServices.InvokeBinaryOperator("op_Multiply", tableauIncrementAlpha * 2f, vitesse)));
 				if (!(tableauAlpha[RuntimeServices.UnboxInt32(indice)] > 0))
 					disparitionAlphaReturn = 1;
@@ -1488,7 +1488,7 @@ public class GameMenu : MonoBehaviour
 		}
 		else
 		{
-			GUI.color = new Color(1f, 1f, 1f, (float) tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f / 255f);
+			GUI.color = new Color(1f, 1f, 1f, tableauAlpha[RuntimeServices.UnboxInt32(indice)] * 1f / 255f);
 			if (!(tableauAlpha[RuntimeServices.UnboxInt32(indice)] > 0))
 				disparitionAlphaReturn = 1;
 			else
