@@ -7,15 +7,15 @@ public partial class GameArena : MonoBehaviour
 {
     public virtual void enginePlayRitualsDefeat(object defeatedHand, object longueur)
     {
-        object key = RuntimeServices.GetSlice(defeatedHand, "", new object[] { 5 });
-        if (RuntimeServices.EqualityOperator(key, 33))
+        object typeCarte = RuntimeServices.GetSlice(defeatedHand, "", new object[] { 5 });
+        if (RuntimeServices.EqualityOperator(typeCarte, 33))
         {
             if (roundResultat == 2 || roundResultat == 3)
                 playerLife = checked(playerLife + 1);
             if (roundResultat == 1 || roundResultat == 3)
                 enemyLife = checked(enemyLife + 1);
         }
-        else if (RuntimeServices.EqualityOperator(key, 63))
+        else if (RuntimeServices.EqualityOperator(typeCarte, 63))
         {
             if (roundResultat == 2 || roundResultat == 3)
                 playerLife = checked(playerLife + 2);
@@ -111,13 +111,12 @@ public partial class GameArena : MonoBehaviour
             )
         )
             return;
-        object key = indiceCarte;
-        if (RuntimeServices.EqualityOperator(key, 25))
+        if (RuntimeServices.EqualityOperator(indiceCarte, 25))
         {
             playerShields = checked(playerShields + 3);
             ajouteBandeauMessage("You gained 3 Shields.");
         }
-        else if (RuntimeServices.EqualityOperator(key, 26))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 26))
             if (playerLife < 20)
             {
                 playerLife = checked(playerLife + 2);
@@ -127,7 +126,7 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage(
                     "Strength already at Maximum (Life Breath)."
                 );
-        else if (RuntimeServices.EqualityOperator(key, 27))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 27))
             if (playerSwords >= 2)
             {
                 playerSwords = checked(playerSwords - 2);
@@ -141,7 +140,7 @@ public partial class GameArena : MonoBehaviour
             }
             else
                 ajouteBandeauMessage("Not enough Swords to play Brambles.");
-        else if (RuntimeServices.EqualityOperator(key, 28))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 28))
             if (playerSkulls >= 2)
             {
                 playerSkulls = checked(playerSkulls - 2);
@@ -174,7 +173,7 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage(
                     "Not enough Skulls to cast Entanglement."
                 );
-        else if (RuntimeServices.EqualityOperator(key, 29))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 29))
             if (playerSwords >= 2 && playerSkulls >= 3)
             {
                 playerSwords = checked(playerSwords - 2);
@@ -191,7 +190,7 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage(
                     "Not enough Power to cast the Claw."
                 );
-        else if (RuntimeServices.EqualityOperator(key, 30))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 30))
             if (playerShields >= 3)
             {
                 playerCrystals = checked(playerCrystals + 2);
@@ -204,19 +203,19 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage(
                     "Not enough Power to cast Roots."
                 );
-        else if (RuntimeServices.EqualityOperator(key, 31))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 31))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 32))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 32))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 33))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 33))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 34))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 34))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 35))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 35))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 36))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 36))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 37))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 37))
         {
             if (playerSkulls > 0)
             {
@@ -232,7 +231,7 @@ public partial class GameArena : MonoBehaviour
                 );
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 38))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 38))
         {
             enemyShields = checked(enemyShields - 2);
             if (enemyShields < 0)
@@ -241,7 +240,7 @@ public partial class GameArena : MonoBehaviour
                 "Your enemy loses 2 Shields."
             );
         }
-        else if (RuntimeServices.EqualityOperator(key, 39))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 39))
             if (playerSwords >= 3)
             {
                 playerSwords = checked(playerSwords - 3);
@@ -263,7 +262,7 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage(
                     "Not enough Swords to cast Fireball."
                 );
-        else if (RuntimeServices.EqualityOperator(key, 40))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 40))
             if (playerSkulls >= 6)
             {
                 playerSkulls = checked(playerSkulls - 6);
@@ -299,7 +298,7 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage(
                     "Not enough Skulls to cast Incinerate."
                 );
-        else if (RuntimeServices.EqualityOperator(key, 41))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 41))
             if (playerSkulls >= 2)
             {
                 playerSkulls = checked(playerSkulls - 2);
@@ -311,7 +310,7 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage(
                     "Not enough Skulls to cast Burning Pain."
                 );
-        else if (RuntimeServices.EqualityOperator(key, 42))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 42))
         {
             playerSwords = checked(playerSwords + 3);
             ajouteBandeauMessage(
@@ -369,13 +368,12 @@ public partial class GameArena : MonoBehaviour
             )
         )
             return;
-        object key = indiceCarte;
-        if (RuntimeServices.EqualityOperator(key, 25))
+        if (RuntimeServices.EqualityOperator(indiceCarte, 25))
         {
             enemyShields = checked(enemyShields + 3);
             ajouteBandeauMessage("Enemy gains 3 Shields.");
         }
-        else if (RuntimeServices.EqualityOperator(key, 26))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 26))
         {
             if (enemyLife < 20)
             {
@@ -383,7 +381,7 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage("Enemy gains 2 Strength");
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 27))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 27))
         {
             if (enemySwords >= 2)
             {
@@ -399,7 +397,7 @@ public partial class GameArena : MonoBehaviour
                     gameStep = 102;
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 28))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 28))
         {
             if (enemySkulls >= 2)
             {
@@ -423,7 +421,7 @@ public partial class GameArena : MonoBehaviour
                 );
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 29))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 29))
         {
             if (enemySwords >= 2 && enemySkulls >= 3)
             {
@@ -440,7 +438,7 @@ public partial class GameArena : MonoBehaviour
                     gameStep = 102;
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 30))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 30))
         {
             if (enemyShields >= 3)
             {
@@ -449,19 +447,19 @@ public partial class GameArena : MonoBehaviour
                 ajouteBandeauMessage("Sylvenia feels her power renewed. She gains 2 Crystals.");
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 31))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 31))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 32))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 32))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 33))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 33))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 34))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 34))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 35))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 35))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 36))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 36))
             return;
-        else if (RuntimeServices.EqualityOperator(key, 37))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 37))
         {
             if (enemySkulls > 0)
             {
@@ -477,7 +475,7 @@ public partial class GameArena : MonoBehaviour
                 );
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 38))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 38))
         {
             playerShields = checked(playerShields - 2);
             if (playerShields < 0)
@@ -486,7 +484,7 @@ public partial class GameArena : MonoBehaviour
                 "A quick assault made you lose 2 Shields."
             );
         }
-        else if (RuntimeServices.EqualityOperator(key, 39))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 39))
         {
             if (enemySwords >= 3)
             {
@@ -506,7 +504,7 @@ public partial class GameArena : MonoBehaviour
                     );
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 40))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 40))
         {
             if (enemySkulls >= 6)
             {
@@ -536,7 +534,7 @@ public partial class GameArena : MonoBehaviour
                 );
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 41))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 41))
         {
             if (enemySkulls >= 2)
             {
@@ -549,7 +547,7 @@ public partial class GameArena : MonoBehaviour
                 );
             }
         }
-        else if (RuntimeServices.EqualityOperator(key, 42))
+        else if (RuntimeServices.EqualityOperator(indiceCarte, 42))
         {
             enemySwords = checked(enemySwords + 3);
             ajouteBandeauMessage(

@@ -36,7 +36,7 @@ else if (menuStep==15) {
 	if (apparitionAlpha(6,vitesseAlphaBase)!=0) { afficheEcranBataille(tableauAlpha[6]); menuStep=16; battleStep = 0; gameStep=0; battleRound=1; playerCaller = Random.Range(0,2);
 	cardDrawTarget = playerCaller+1; cardDrawMaxPlayer = 5; cardDrawMaxEnemy = 5; cardDrawStep=0; cardDrawTarget = 0; playerHandLimit = 5; enemyHandLimit = 5; playerHandLimitExpiration=0; enemyHandLimitExpiration=0;
 	playerCardSelection = 0; enemyCardSelection=0; openingBidValue=0; openingBidStartingValue=0; challengeBidValue=0; challengeBidStartingValue=0; playerCardSelectionIndex = 0; enemyCardSelectionIndex = 0; playerSelectionOver = 0;
-	int i=0; PrepareChargementTutorialLR(0); resetSpecialMessages(); resetTableauKeys(); tableauKeys[6]=1; if (gameFrenchActive>0) tableauKeysText[6]="Revenir a l'anglais"; else tableauKeysText[6]="Switch to French"; tableauKeys[30]=1; if (gameFrenchActive>0) tableauKeysText[30]="Changer de page"; else tableauKeysText[30]="Turn Pages"; tableauKeysInversePosition=1; }
+	PrepareChargementTutorialLR(0); resetSpecialMessages(); resetTableauKeys(); tableauKeys[6]=1; if (gameFrenchActive>0) tableauKeysText[6]="Revenir a l'anglais"; else tableauKeysText[6]="Switch to French"; tableauKeys[30]=1; if (gameFrenchActive>0) tableauKeysText[30]="Changer de page"; else tableauKeysText[30]="Turn Pages"; tableauKeysInversePosition=1; }
 	else afficheEcranBataille(tableauAlpha[6]);
 }
 else if (menuStep==16) {

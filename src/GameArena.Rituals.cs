@@ -9,28 +9,22 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 			{
 				playerLife = (playerLife + 1);
 			}
-			;
 			if ((roundResultat == 2))
 			{
 				enemyLife = (enemyLife + 1);
 			}
-			;
 		}
-		;
 		if (typeCarte == 63)
 		{
 			if ((roundResultat == 1))
 			{
 				playerLife = (playerLife + 2);
 			}
-			;
 			if ((roundResultat == 2))
 			{
 				enemyLife = (enemyLife + 2);
 			}
-			;
 		}
-		;
 		var i = 0;
 		if (engineSupremacyLost(roundResultat) != 0)
 		{
@@ -67,7 +61,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 							playerSwords = 0;
 							ajouteBandeauMessage("Your attack is blocked by the enemy.");
 						}
-						;
 						gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = 53;
 						gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 					}
@@ -148,7 +141,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 										{
 											if ((carte == 46))
 											{
-												if ((playerSkulls >= 3.0f && playerSwords >= 3.0f))
+												if ((playerSkulls >= 3 && playerSwords >= 3))
 												{
 													playerSkulls = (playerSkulls - 3);
 													playerSwords = (playerSwords - 3);
@@ -165,7 +158,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 													{
 														ajouteBandeauMessage("Blades rain on your opponent. Opponent stands firm but loses 12 Shields.");
 													}
-													;
 													gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = 46;
 													gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 												}
@@ -190,7 +182,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 														{
 															ajouteBandeauMessage("Blades rain on your opponent. Opponent stands firm but loses 12 Shields.");
 														}
-														;
 														gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = 76;
 														gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 													}
@@ -218,7 +209,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 														{
 															if ((carte == 48))
 															{
-																if ((playerHearts >= 4.0f && playerSwords >= 4.0f && playerShields >= 4.0f))
+																if ((playerHearts >= 4 && playerSwords >= 4 && playerShields >= 4))
 																{
 																	playerHearts = (playerHearts - 4);
 																	playerSwords = (playerSwords - 4);
@@ -233,7 +224,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 															{
 																if ((carte == 78))
 																{
-																	if ((playerHearts >= 4.0f && playerShields >= 4.0f))
+																	if ((playerHearts >= 4 && playerShields >= 4))
 																	{
 																		playerHearts = (playerHearts - 4);
 																		playerShields = (playerShields - 4);
@@ -293,7 +284,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																						gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = 62;
 																						gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 																					}
-																					;
 																				}
 																				else
 																				{
@@ -317,7 +307,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																						{
 																							if ((carte == 34))
 																							{
-																								if ((playerSkulls >= 4.0f && playerSwords >= 4.0f))
+																								if ((playerSkulls >= 4 && playerSwords >= 4))
 																								{
 																									playerSkulls = (playerSkulls - 3);
 																									playerSwords = (playerSwords - 3);
@@ -449,7 +439,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 								enemySwords = 0;
 								ajouteBandeauMessage("You block your opponent's attack.");
 							}
-							;
 							gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = 53;
 							gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 						}
@@ -530,7 +519,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 											{
 												if ((carte == 46))
 												{
-													if ((enemySkulls >= 3.0f && enemySwords >= 3.0f))
+													if ((enemySkulls >= 3 && enemySwords >= 3))
 													{
 														enemySkulls = (enemySkulls - 3);
 														enemySwords = (enemySwords - 3);
@@ -548,7 +537,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 															ajouteBandeauMessage("Blades rain on you. You stand firm but loose 12 Shields.");
 														}
 													}
-													;
 													gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
 													gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 												}
@@ -573,7 +561,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																ajouteBandeauMessage("Blades rain on you. You stand firm but loose 12 Shields.");
 															}
 														}
-														;
 														gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
 														gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 													}
@@ -600,7 +587,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 															{
 																if ((carte == 48))
 																{
-																	if ((enemyHearts >= 4.0f && enemySwords >= 4.0f && enemyShields >= 4.0f))
+																	if ((enemyHearts >= 4 && enemySwords >= 4 && enemyShields >= 4))
 																	{
 																		enemyHearts = (enemyHearts - 4);
 																		enemySwords = (enemySwords - 4);
@@ -608,7 +595,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																		enemySupremacyCard = 48;
 																		ajouteBandeauMessage("Acheron summons the Spirit of the Dragon. He gains a Supremacy Card.");
 																	}
-																	;
 																	gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
 																	gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 																}
@@ -616,14 +602,13 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																{
 																	if ((carte == 78))
 																	{
-																		if ((enemyHearts >= 4.0f && enemyShields >= 4.0f))
+																		if ((enemyHearts >= 4 && enemyShields >= 4))
 																		{
 																			enemyHearts = (enemyHearts - 4);
 																			enemyShields = (enemyShields - 4);
 																			enemySupremacyCard = 78;
 																			ajouteBandeauMessage("Acheron summons the Spirit of the Dragon. He gains a Supremacy Card.");
 																		}
-																		;
 																		gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
 																		gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 																	}
@@ -677,7 +662,6 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																							gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
 																							gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 																						}
-																						;
 																					}
 																					else
 																					{
@@ -701,7 +685,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																							{
 																								if ((carte == 34))
 																								{
-																									if ((enemySkulls >= 4.0f && enemySwords >= 4.0f))
+																									if ((enemySkulls >= 4 && enemySwords >= 4))
 																									{
 																										enemySkulls = (enemySkulls - 3);
 																										enemySwords = (enemySwords - 3);
