@@ -6,10 +6,9 @@ public partial class GameArena : MonoBehaviour
 	{
 		GUI.color = new Color(1f, 1f, 1f, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Division", alphaScore, 255f)));
 		Rect zoneSurvol = new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollInviteMiseCall.width / 2 + 468, UnityEngine.Screen.height / 2 - this.ecranScrollInviteMiseCall.height / 2 + 155, this.boutonMiseGris.width, this.boutonMiseGris.height);
-		object choixCourant = indiceChoix;
 		do
 		{
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 1))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 1))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollInviteMiseStart.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollInviteMiseStart.height / 2, this.ecranScrollInviteMiseStart.width, this.ecranScrollInviteMiseStart.height), this.ecranScrollInviteMiseStart);
 				{
@@ -17,12 +16,12 @@ public partial class GameArena : MonoBehaviour
 				}
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 2))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 2))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollWaitBid.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollWaitBid.height / 2, this.ecranScrollWaitBid.width, this.ecranScrollWaitBid.height), this.ecranScrollWaitBid);
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 3))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 3))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollInviteMiseCall.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollInviteMiseCall.height / 2, this.ecranScrollInviteMiseCall.width, this.ecranScrollInviteMiseCall.height), this.ecranScrollInviteMiseCall);
 				{
@@ -60,12 +59,12 @@ public partial class GameArena : MonoBehaviour
 				}
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 4))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 4))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollWaitBid.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollWaitBid.height / 2, this.ecranScrollWaitBid.width, this.ecranScrollWaitBid.height), this.ecranScrollWaitBid);
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 5))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 5))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollInviteMiseCall.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollInviteMiseCall.height / 2, this.ecranScrollInviteMiseCall.width, this.ecranScrollInviteMiseCall.height), this.ecranScrollInviteMiseCall);
 				{
@@ -119,32 +118,32 @@ public partial class GameArena : MonoBehaviour
 				}
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 6))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 6))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollEnemyCalls.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollEnemyCalls.height / 2, this.ecranScrollEnemyCalls.width, this.ecranScrollEnemyCalls.height), this.ecranScrollEnemyCalls);
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 7))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 7))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollEnemyDoubles.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollEnemyDoubles.height / 2, this.ecranScrollEnemyDoubles.width, this.ecranScrollEnemyDoubles.height), this.ecranScrollEnemyDoubles);
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 8))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 8))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollEnemyQuits.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollEnemyQuits.height / 2, this.ecranScrollEnemyQuits.width, this.ecranScrollEnemyQuits.height), this.ecranScrollEnemyQuits);
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 9))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 9))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollEnemyBid1.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollEnemyBid1.height / 2, this.ecranScrollEnemyBid1.width, this.ecranScrollEnemyBid1.height), this.ecranScrollEnemyBid1);
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 10))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 10))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollEnemyBid2.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollEnemyBid2.height / 2, this.ecranScrollEnemyBid2.width, this.ecranScrollEnemyBid2.height), this.ecranScrollEnemyBid2);
 				break;
 			}
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(choixCourant, 11))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(indiceChoix, 11))
 			{
 				GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - this.ecranScrollEnemyBid3.width / 2, UnityEngine.Screen.height / 2 - this.ecranScrollEnemyBid3.height / 2, this.ecranScrollEnemyBid3.width, this.ecranScrollEnemyBid3.height), this.ecranScrollEnemyBid3);
 				break;
