@@ -100,7 +100,7 @@ public class GameStart : MonoBehaviour
 	public virtual void Awake()
 	{
 		
-		messageLoad = tableauMessages[UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Random.value*20-1)];
+		messageLoad = tableauMessages[UnityEngine.Random.Range(0, 20)];
 	
 	}
 	
@@ -410,7 +410,7 @@ public class GameStart : MonoBehaviour
     		styleSet = 5;
     		
     		sonLogo.Stop();
-			musiqueIntro.Play();
+			if(!musiqueIntro.isPlaying) musiqueIntro.Play();
 			
 		}
 		
@@ -425,7 +425,7 @@ public class GameStart : MonoBehaviour
 	        styleBoutonMoyen.font = policeBoutonMoyen;
 	        
 	        styleTexteMoyen = new GUIStyle(GUI.skin.label);
-	        styleTexteMoyen.font = policeBoutonMoyen;
+	        styleTexteMoyen.font = policeTexteMoyen;
 	    	
 	    	styleSet = 1;
 	    	
@@ -572,11 +572,11 @@ public class GameStart : MonoBehaviour
 				
 				if(gameFrenchActive > 0)
 				{
-					messageLoad = tableauMessagesFR[UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Random.value*20-1)];
+					messageLoad = tableauMessagesFR[UnityEngine.Random.Range(0, 20)];
 				}
 				else
 				{
-					messageLoad = tableauMessages[UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Random.value*20-1)];
+					messageLoad = tableauMessages[UnityEngine.Random.Range(0, 20)];
 				}
 
 			}
@@ -600,7 +600,7 @@ public class GameStart : MonoBehaviour
    			{
    				checkVersion();
    				
-				messageLoad = (gameFrenchActive > 0 ? tableauMessagesFR : tableauMessages)[UnityScript.Lang.UnityBuiltins.parseInt(UnityEngine.Random.value*20-1)];
+				messageLoad = (gameFrenchActive > 0 ? tableauMessagesFR : tableauMessages)[UnityEngine.Random.Range(0, 20)];
 				
    				GUI.Label (new Rect (Screen.width/2 - 300, Screen.height - 80, 800, 80), messageLoad, styleTexteMoyen) ;
    				

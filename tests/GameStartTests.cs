@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -15,7 +16,10 @@ public class GameStartTests
 	public void LogosThenAHintThenTheMenu()
 	{
 		GameStart start = Play.Begin<GameStart>("GameStart");
+		start.policeTexteMoyen = new Font();
+		start.policeBoutonMoyen = new Font();
 		UntilHint(start);
+		Assert.Same(start.policeTexteMoyen, start.styleTexteMoyen.font);
 		Assert.True(Time.realtimeSinceStartup >= 10);
 		Assert.Contains(start.tableauMessages, Player.Shows);
 		Assert.Equal(1, start.versionChecked);
@@ -37,5 +41,18 @@ public class GameStartTests
 		Assert.True(Time.realtimeSinceStartup < 1);
 		Assert.Contains(start.tableauMessagesFR, Player.Shows);
 		Assert.Equal(0, Player.Exceptions);
+	}
+
+	[Fact]
+	public void EveryHintCanBeDrawn()
+	{
+		GameStart start = Play.Begin<GameStart>("GameStart");
+		HashSet<string> drawn = new HashSet<string>();
+		for (int i = 0; i < 1000; i++)
+		{
+			start.Awake();
+			drawn.Add(start.messageLoad);
+		}
+		Assert.Equal(start.tableauMessages.Length, drawn.Count);
 	}
 }
