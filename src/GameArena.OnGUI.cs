@@ -7,7 +7,7 @@ public virtual void OnGUI ()
 if (Event.current.Equals(Event.KeyboardEvent("f12"))) Application.CaptureScreenshot("Screenshot.png");
 if (Event.current.Equals(Event.KeyboardEvent("q"))) { if (gameQuitActive>0) Application.Quit(); else gameQuitActive = 1; }
 if (Event.current.Equals(Event.KeyboardEvent("w"))) { if (gameSwitchActive>0) gameSwitchActive = 0; else gameSwitchActive = 1; }
-if (Event.current.Equals(Event.KeyboardEvent("s"))) { if (gameSpellbookActive>0) { gameSpellbookActive=0; gameSpellbookPage=0; sound_bookClose.Play (); } else { if (playerManaPoints<=0) ajouteBandeauMessage("You are too weak to cast another spell from your Spellbook. You need a higher Spell Level!"); else { if (menuStep>15 && battleStep>1) gameSpellbookActive=1; sound_bookOpen.Play(); }} }
+if (Event.current.Equals(Event.KeyboardEvent("s"))) { if (gameSpellbookActive>0) { gameSpellbookActive=0; gameSpellbookPage=0; sound_bookClose.Play (); } else { if (playerManaPoints<=0) ajouteBandeauMessage("You are too weak to cast another spell from your Spellbook. You need a higher Spell Level!"); else { if (menuStep>15 && battleStep>1) { gameSpellbookActive=1; sound_bookOpen.Play(); } }} }
 if (Event.current.Equals(Event.KeyboardEvent("f"))) { if (gameFrenchActive>0) { gameFrenchActive = 0; if (menuStep==16 && gameStep==0) PrepareChargementTutorialLR(ecranTutorielStep); } else { gameFrenchActive = 1; if (menuStep==16 && gameStep==0) PrepareChargementTutorialLR(ecranTutorielStep); }}
 Vector3 positionSouris=Input.mousePosition;
 xSouris=(int)(positionSouris.x);

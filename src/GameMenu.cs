@@ -846,8 +846,10 @@ public class GameMenu : MonoBehaviour
 			else
 			{
 				if (menuStep > 15 && battleStep > 1)
+				{
 					gameSpellbookActive = 1;
-				sound_bookOpen.Play();
+					sound_bookOpen.Play();
+				}
 			}
 		}
 		if (UnityEngine.Event.current.Equals(Event.KeyboardEvent("f")))

@@ -82,6 +82,9 @@ public class GameArenaTests
 		Assert.Equal(0, arena.ecranTutorielStep);
 		Player.Key("f");
 		Assert.Equal(1, arena.gameFrenchActive);
+		Player.Key("s");
+		Assert.Equal(0, arena.gameSpellbookActive);
+		Assert.False(arena.sound_bookOpen.isPlaying);
 		Player.Key("escape");
 		Assert.Equal(1, arena.gameStep);
 		Assert.Equal(0, Player.Exceptions);

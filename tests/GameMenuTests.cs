@@ -13,8 +13,11 @@ public class GameMenuTests
 	[Fact]
 	public void MainMenuSwitchesLanguageAndQuits()
 	{
-		Menu();
+		GameMenu menu = Menu();
 		Assert.True(Player.Shows("Trophy Scroll"));
+		Player.Key("s");
+		Assert.Equal(0, menu.gameSpellbookActive);
+		Assert.False(menu.sound_bookOpen.isPlaying);
 		Player.Key("f");
 		Assert.True(Player.Shows("Entrer dans l'Arene"));
 		Assert.True(Player.Shows("Parchemin des Trophees"));
