@@ -220,7 +220,7 @@ public partial class GameArena : MonoBehaviour
 					playerSelectionOver=i+1;
 					if(playerHand[i] > 24) 
 						{
-						playerCardSelection=i;
+						playerCardSelection=i+1;
 						GUI.color = new Color(1,1,1, 0.4f);
 						GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fondNoir);
 						GUI.color = new Color(1,1,1, (alpha /255));
@@ -233,7 +233,7 @@ public partial class GameArena : MonoBehaviour
 				}
 			}
 		
-		if(playerCardSelection > 0 || playerSelectionOver > 24) {GUI.color = new Color(1,1,1,0);}
+		if(playerCardSelection > 0 || playerSelectionOver > 24) {GUI.color = new Color(1,1,1,0); alpha = 0;}
 		enemyCardSelection=0;		
 		
 		for (i= 0; i < enemyHand.Length; i++)
@@ -253,7 +253,7 @@ public partial class GameArena : MonoBehaviour
 						GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fondNoir);
 						GUI.color = new Color(1,1,1, (alpha /255));
 						if(enemyHand[i]+30 == enemyEliteCard) 
-                        {GUI.DrawTexture(new Rect((Screen.width/2)-350, Screen.height-20-imageDeck_500[enemyHand[i]].height , imageDeck_500[enemyHand[i]].width, imageDeck_500[enemyHand[i]].height), imageDeck_500[enemyEliteCard]);}
+                        {GUI.DrawTexture(new Rect((Screen.width/2)-350, Screen.height-20-imageDeck_500[enemyEliteCard].height , imageDeck_500[enemyEliteCard].width, imageDeck_500[enemyEliteCard].height), imageDeck_500[enemyEliteCard]);}
                         else
 						    {GUI.DrawTexture(new Rect((Screen.width/2)-350, Screen.height-20-imageDeck_500[enemyHand[i]].height , imageDeck_500[enemyHand[i]].width, imageDeck_500[enemyHand[i]].height), imageDeck_500[enemyHand[i]]);}
 						}	

@@ -45,7 +45,12 @@ public partial class GameArena : MonoBehaviour {
 				GUI.color = new Color(1,1,1, System.Convert.ToSingle(keysAlphaValue) / 255);
 				GUI.Label(new Rect(xStart, yStart - 4, 400, imageKeys[0].height + 10), tableauKeysText[i], styleTexteMoyen);
 				
-				yStart = yStart - padding;
+				if (tableauKeysInversePosition > 0) {
+					yStart = yStart + padding;
+				}
+				else {
+					yStart = yStart - padding;
+				}
 			}
 		}
 	}

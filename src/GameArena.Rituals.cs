@@ -199,7 +199,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 													{
 														if ((carte == 77))
 														{
-															playerSkulls = (playerSkulls + 3);
+															playerSkulls = (playerSkulls + 2);
 															playerSwords = (playerSwords + 9);
 															ajouteBandeauMessage("You concentrate. You earn 9 Swords and 2 Skulls. (Trance)");
 															gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = 77;
@@ -307,7 +307,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																						{
 																							if ((carte == 34))
 																							{
-																								if ((playerSkulls >= 4 && playerSwords >= 4))
+																								if ((playerSkulls >= 3 && playerSwords >= 3))
 																								{
 																									playerSkulls = (playerSkulls - 3);
 																									playerSwords = (playerSwords - 3);
@@ -491,7 +491,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 										{
 											enemySkulls = (enemySkulls - 2);
 											enemySupremacyCard = 74;
-											ajouteBandeauMessage("Acheron's blade ignites and shines with fire power. He gains 1 Shield and a Supremacy Card.");
+											ajouteBandeauMessage("Acheron's blade ignites and shines with fire power. He gains 4 Shields and a Supremacy Card.");
 											enemyShields = (enemyShields + 4);
 											gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
 											gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
@@ -536,9 +536,9 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 														{
 															ajouteBandeauMessage("Blades rain on you. You stand firm but loose 12 Shields.");
 														}
+														gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
+														gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 													}
-													gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
-													gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 												}
 												else
 												{
@@ -560,9 +560,9 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 															{
 																ajouteBandeauMessage("Blades rain on you. You stand firm but loose 12 Shields.");
 															}
+															gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
+															gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 														}
-														gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
-														gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 													}
 													else
 													{
@@ -594,9 +594,9 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																		enemyShields = (enemyShields - 4);
 																		enemySupremacyCard = 48;
 																		ajouteBandeauMessage("Acheron summons the Spirit of the Dragon. He gains a Supremacy Card.");
+																		gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
+																		gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 																	}
-																	gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
-																	gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 																}
 																else
 																{
@@ -608,9 +608,9 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																			enemyShields = (enemyShields - 4);
 																			enemySupremacyCard = 78;
 																			ajouteBandeauMessage("Acheron summons the Spirit of the Dragon. He gains a Supremacy Card.");
+																			gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
+																			gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 																		}
-																		gameEffectCardsDisplay[gameEffectCardsDisplayIndex] = carte;
-																		gameEffectCardsDisplayIndex = (gameEffectCardsDisplayIndex + 1);
 																	}
 																	else
 																	{
@@ -685,7 +685,7 @@ public partial class GameArena : UnityEngine.MonoBehaviour
 																							{
 																								if ((carte == 34))
 																								{
-																									if ((enemySkulls >= 4 && enemySwords >= 4))
+																									if ((enemySkulls >= 3 && enemySwords >= 3))
 																									{
 																										enemySkulls = (enemySkulls - 3);
 																										enemySwords = (enemySwords - 3);

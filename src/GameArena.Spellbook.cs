@@ -308,6 +308,7 @@ public partial class GameArena : MonoBehaviour
 								{
 									PrepareChargementLR(53);
 									playerHand[k] = 53;
+									ecrit = 1;
 								}
 							}
 							if (gameFrenchActive > 0)

@@ -379,7 +379,10 @@ public class GameMenu : MonoBehaviour
 				GUI.Label(new Rect(checked(keysX + 2), checked(keysY - 4 + 2), 400f, checked(imageKeys[0].height + 10)), tableauKeysText[index], styleTexteMoyen);
 				GUI.color = new Color(1f, 1f, 1f, RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", keysAlphaValue, 255f)));
 				GUI.Label(new Rect(keysX, checked(keysY - 4), 400f, checked(imageKeys[0].height + 10)), tableauKeysText[index], styleTexteMoyen);
-				keysY = checked(keysY - decalageY);
+				if (tableauKeysInversePosition > 0)
+					keysY = checked(keysY + decalageY);
+				else
+					keysY = checked(keysY - decalageY);
 			}
 		}
 	}

@@ -262,6 +262,20 @@ public class GameArenaTests
 		Assert.Equal(8, arena.supremacyColorEffect, 0.01f);
 	}
 
+	// A power card of the player's under the mouse, in the first slot too, hides the enemy's hand,
+	// its revealed cards included.
+	[Fact]
+	public void HoveringAPowerCardHidesTheEnemyHand()
+	{
+		GameArena arena = Duel(1, 1);
+		arena.playerHand[0] = 27;
+		arena.enemyHandRevealed = new[] { 1, 1, 1, 1, 1 };
+		Input.mousePosition = new Vector3(Screen.width - 170, 20 + arena.imageDeck_300[1].height / 2, 0);
+		arena.afficheEcranBataille(255);
+		Assert.Equal(1, arena.playerCardSelection);
+		Assert.Equal(0, GUI.color.a);
+	}
+
 	[Fact]
 	public void ShowdownRanksTheHandsAndTheWinnersFinalStrikeHurts()
 	{
@@ -315,6 +329,23 @@ public class GameArenaTests
 		Player.Key("s");
 		Assert.Equal(0, arena.gameSpellbookActive);
 		Assert.True(Player.Shows("You are too weak to cast another spell from your Spellbook. You need a higher Spell Level!"));
+		Assert.Equal(0, Player.Exceptions);
+	}
+
+	// Heroic Strike puts one Final Strike card in the first empty slot, however many there are
+	// (a hand cut to four by the Forbidden Knowledge curse has one more).
+	[Fact]
+	public void HeroicStrikeAddsOneFinalStrikeCard()
+	{
+		GameArena arena = ToDiscard(2, 1);
+		arena.playerHand[4] = 0;
+		Card(arena, 0);
+		Player.Key("s");
+		Player.Key("right");
+		Assert.True(Player.Shows("Heroic Strike"));
+		Player.Key("space");
+		Assert.Equal(new[] { 53, 0 }, new[] { arena.playerHand[0], arena.playerHand[4] });
+		Assert.Equal(1, arena.playerManaPoints);
 		Assert.Equal(0, Player.Exceptions);
 	}
 

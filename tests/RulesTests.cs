@@ -83,6 +83,28 @@ public class RulesTests
 		Assert.Equal(1, arena.engineSupremacyLost(1));
 	}
 
+	// A Ritual shows among the effects only when its cost is paid; the Unicorn (34) costs 3 Skulls and 3 Swords.
+	// Card 46 and the others cost more than the enemy has here.
+	[Fact]
+	public void RitualsTakeEffectWhereTheirCostIsMet()
+	{
+		GameArena arena = new GameArena();
+		arena.roundResultat = 2;
+		arena.enginePlayRituals(new[] { 46, 76, 48, 78, 0, 0 }, 6);
+		Assert.Equal(0, arena.gameEffectCardsDisplayIndex);
+		arena.enemySkulls = 5;
+		arena.enemySwords = 3;
+		arena.enginePlayRituals(new[] { 34, 74, 0, 0, 0, 0 }, 6);
+		Assert.Equal(new[] { 0, 0, 4 }, new[] { arena.enemySkulls, arena.enemySwords, arena.enemyShields });
+		Assert.Contains("Acheron's blade ignites and shines with fire power. He gains 4 Shields and a Supremacy Card.", arena.ecranScrollSpecialTab);
+		arena.roundResultat = 1;
+		arena.playerSkulls = arena.playerSwords = 3;
+		arena.enginePlayRituals(new[] { 34, 77, 0, 0, 0, 0 }, 6);
+		Assert.Equal(34, arena.playerSupremacyCard);
+		Assert.Equal(new[] { 2, 9 }, new[] { arena.playerSkulls, arena.playerSwords });
+		Assert.Equal(new[] { 34, 74, 34, 77 }, arena.gameEffectCardsDisplay.Take(4));
+	}
+
 	[Fact]
 	public void DecksAreBuiltShuffledAndDrawnWithoutLosingACard()
 	{
